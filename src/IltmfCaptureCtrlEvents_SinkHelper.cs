@@ -1,0 +1,154 @@
+using System;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+
+namespace Leadtools.MediaFoundation
+{
+   /// <summary>
+   /// Event sink for the capture control. Each COM event method forwards its arguments to the
+   /// matching delegate field, and each field stays null until a handler is registered.
+   /// </summary>
+   [TypeLibType(TypeLibTypeFlags.FHidden)]
+   [ClassInterface(ClassInterfaceType.None)]
+   internal class IltmfCaptureCtrlEvents_SinkHelper : IltmfCaptureCtrlEvents
+   {
+      /// <summary>
+      /// Connection-point cookie that identifies this sink's connection to the control.
+      /// </summary>
+      public int _dwCookie;
+      public IltmfCaptureCtrlEvents_ClickEventHandler _clickDelegate;
+      internal IltmfCaptureCtrlEvents_SinkHelper()
+      {
+      }
+
+      public void Click()
+      {
+         // With no handler registered, the event is dropped instead of throwing.
+         if (_clickDelegate != null)
+         {
+            _clickDelegate();
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_CompleteEventHandler _completeDelegate;
+      public void Complete()
+      {
+         if (_completeDelegate != null)
+         {
+            _completeDelegate();
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_DblClickEventHandler _dblClickDelegate;
+      public void DblClick()
+      {
+         if (_dblClickDelegate != null)
+         {
+            _dblClickDelegate();
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_ErrorAbortEventHandler _errorAbortDelegate;
+      public void ErrorAbort(ErrorCode err)
+      {
+         if (_errorAbortDelegate != null)
+         {
+            _errorAbortDelegate(err);
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_KeyDownEventHandler _keyDownDelegate;
+      /// <summary>
+      /// The first key argument is forwarded by reference, so a value the handler assigns is what
+      /// the caller sees afterwards.
+      /// </summary>
+      public void KeyDown(ref short numRef1, short num1)
+      {
+         if (_keyDownDelegate != null)
+         {
+            _keyDownDelegate(ref numRef1, num1);
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_KeyPressEventHandler _keyPressDelegate;
+      /// <summary>
+      /// Same by-reference rule as KeyDown: a handler may replace the key value.
+      /// </summary>
+      public void KeyPress(ref short numRef1)
+      {
+         if (_keyPressDelegate != null)
+         {
+            _keyPressDelegate(ref numRef1);
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_KeyUpEventHandler _keyUpDelegate;
+      public void KeyUp(ref short numRef1, short num1)
+      {
+         if (_keyUpDelegate != null)
+         {
+            _keyUpDelegate(ref numRef1, num1);
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_MouseDownEventHandler _mouseDownDelegate;
+      /// <summary>
+      /// Mouse arguments go to the handler unchanged and in the order received.
+      /// </summary>
+      public void MouseDown(short num1, short num2, float single1, float single2)
+      {
+         if (_mouseDownDelegate != null)
+         {
+            _mouseDownDelegate(num1, num2, single1, single2);
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_MouseMoveEventHandler _mouseMoveDelegate;
+      public void MouseMove(short num1, short num2, float single1, float single2)
+      {
+         if (_mouseMoveDelegate != null)
+         {
+            _mouseMoveDelegate(num1, num2, single1, single2);
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_MouseUpEventHandler _mouseUpDelegate;
+      public void MouseUp(short num1, short num2, float single1, float single2)
+      {
+         if (_mouseUpDelegate != null)
+         {
+            _mouseUpDelegate(num1, num2, single1, single2);
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_ProgressEventHandler _progressDelegate;
+      /// <summary>
+      /// The progress value is passed through as an int with no scaling or range check.
+      /// </summary>
+      public void Progress(int num1)
+      {
+         if (_progressDelegate != null)
+         {
+            _progressDelegate(num1);
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_ResizeEventHandler _resizeDelegate;
+      public void Resize()
+      {
+         if (_resizeDelegate != null)
+         {
+            _resizeDelegate();
+         }
+      }
+
+      public IltmfCaptureCtrlEvents_StartedEventHandler _startedDelegate;
+      public void Started()
+      {
+         if (_startedDelegate != null)
+         {
+            _startedDelegate();
+         }
+      }
+   }
+}

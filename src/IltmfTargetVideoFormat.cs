@@ -1,0 +1,20 @@
+namespace Leadtools.MediaFoundation
+{
+	using System;
+	using System.Windows.Forms;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// One video encoding choice; Name is the key that IltmfTargetVideoFormats.Find looks up.
+	/// </summary>
+	[ComImport]
+	[Guid("0020003F-2F3C-48A9-A19C-CD7B75212E41")]
+	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
+	internal interface IltmfTargetVideoFormat
+	{
+	    [DispId(1)] string Name { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+	    [DispId(2)] string FriendlyName { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+	    [DispId(3)] bool Selected { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [param: In] set; }
+	}
+}
