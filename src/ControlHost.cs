@@ -317,7 +317,7 @@ namespace Leadtools.MediaFoundation
          base.OnKeyDown( e );
       }
 
-      protected override void OnKeyPress( KeyPressEventArgs e )
+      protected override void OnKeyPress( System.Windows.Forms.KeyPressEventArgs e )
       {
          if ( this is ConvertCtrl )
          {

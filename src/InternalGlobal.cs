@@ -53,4 +53,23 @@ namespace Leadtools.MediaFoundation
         public Int16 wBitsPerSample;
         public Int16 cbSize;
     }
+
+    /// <summary>
+    /// The standard 40-byte bitmap header that VideoInfoHeader ends with.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 1)]
+    public struct BITMAPINFOHEADER
+    {
+        public Int32 biSize;
+        public Int32 biWidth;
+        public Int32 biHeight;
+        public Int16 biPlanes;
+        public Int16 biBitCount;
+        public Int32 biCompression;
+        public Int32 biSizeImage;
+        public Int32 biXPelsPerMeter;
+        public Int32 biYPelsPerMeter;
+        public Int32 biClrUsed;
+        public Int32 biClrImportant;
+    }
 }

@@ -243,4 +243,97 @@ namespace Leadtools.MediaFoundation
         NoTune = -2,
         Default = -1
     }
+
+    /// <summary>
+    /// The pages of the capture control's dialogs, on the pattern of ConvertDlg and PlayDlg.
+    /// </summary>
+    public enum CaptureDlg
+    {
+        VideoDevice = 0,
+        AudioDevice = 1,
+        AudioProcessors = 2,
+        VideoProcessors = 3,
+        SelAudioProcessor = 256,
+        SelVideoProcessor = 512
+    }
+
+    /// <summary>
+    /// The kinds of capture: both streams, one of them, or single frames taken by CaptureFrame.
+    /// </summary>
+    public enum CaptureMode
+    {
+        VideoAndAudio = 0,
+        Video = 1,
+        Audio = 2,
+        ManualFrames = 3
+    }
+
+    /// <summary>
+    /// Pending is a capture prepared by ReadyCapture and not yet started by RunCapture.
+    /// </summary>
+    public enum CaptureState
+    {
+        NotReady = 0,
+        Stopped = 1,
+        Paused = 2,
+        Running = 3,
+        Pending = 4
+    }
+
+    public enum CapturePreview
+    {
+        None = 0,
+        Video = 1,
+        Audio = 2,
+        VideoAndAudio = 3
+    }
+
+    /// <summary>
+    /// The analog TV formats, one bit each as DirectShow numbers them, so a tuner's available
+    /// formats combine with OR.
+    /// </summary>
+    [Flags]
+    public enum AnalogVideoStandard
+    {
+        None = 0,
+        NTSC_M = 0x00000001,
+        NTSC_M_J = 0x00000002,
+        NTSC_433 = 0x00000004,
+        PAL_B = 0x00000010,
+        PAL_D = 0x00000020,
+        PAL_G = 0x00000040,
+        PAL_H = 0x00000080,
+        PAL_I = 0x00000100,
+        PAL_M = 0x00000200,
+        PAL_N = 0x00000400,
+        PAL_60 = 0x00000800,
+        SECAM_B = 0x00001000,
+        SECAM_D = 0x00002000,
+        SECAM_G = 0x00004000,
+        SECAM_H = 0x00008000,
+        SECAM_K = 0x00010000,
+        SECAM_K1 = 0x00020000,
+        SECAM_L = 0x00040000,
+        SECAM_L1 = 0x00080000,
+        PAL_N_COMBO = 0x00100000
+    }
+
+    /// <summary>
+    /// The OLE stock Appearance values. Declared here so that files which use
+    /// System.Windows.Forms bind to this enum, not to the Windows Forms one of the same name.
+    /// </summary>
+    public enum Appearance
+    {
+        Flat = 0,
+        ThreeD = 1
+    }
+
+    /// <summary>
+    /// The OLE stock BorderStyle values, declared here for the same reason as Appearance.
+    /// </summary>
+    public enum BorderStyle
+    {
+        None = 0,
+        FixedSingle = 1
+    }
 }

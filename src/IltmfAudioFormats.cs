@@ -1,0 +1,21 @@
+namespace Leadtools.MediaFoundation
+{
+	using System;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// Collection of the audio formats the selected audio capture device offers; Find matches on all three values.
+	/// </summary>
+	[ComImport]
+	[Guid("0020002C-2F3C-48A9-A19C-CD7B75212E41")]
+	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
+	internal interface IltmfAudioFormats
+	{
+	    [DispId(1)] int Count { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] get; }
+	    [DispId(2)] [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] IltmfAudioFormat Item([In] int Index);
+	    [DispId(3)] object _NewEnum { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+	    [DispId(4)] int Selection { [MethodImpl(MethodImplOptions.InternalCall), DispId(4)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(4)] [param: In] set; }
+	    [DispId(5)] [MethodImpl(MethodImplOptions.InternalCall)] int Find([In] int SampleFrequency, [In] int BitsPerSample, [In] int Channels);
+    }
+}

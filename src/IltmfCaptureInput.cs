@@ -1,0 +1,19 @@
+namespace Leadtools.MediaFoundation
+{
+	using System;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// One input connection of a video capture device.
+	/// </summary>
+	[ComImport]
+	[Guid("00200001-2F3C-48A9-A19C-CD7B75212E41")]
+	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
+	internal interface IltmfCaptureInput
+	{
+	    [DispId(1)] string Name { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+	    [DispId(2)] string FriendlyName { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+	    [DispId(3)] bool Selected { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [param: In] set; }
+	}
+}

@@ -1,0 +1,19 @@
+namespace Leadtools.MediaFoundation
+{
+	using System;
+	using System.Runtime.CompilerServices;
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// One processor; Name is the key that IltmfProcessors.Find looks up.
+	/// </summary>
+	[ComImport]
+	[Guid("00200028-2F3C-48A9-A19C-CD7B75212E41")]
+	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
+	internal interface IltmfProcessor
+	{
+	    [DispId(1)] string Name { [MethodImpl(MethodImplOptions.InternalCall), DispId(1)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+	    [DispId(2)] string FriendlyName { [MethodImpl(MethodImplOptions.InternalCall), DispId(2)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+	    [DispId(3)] bool Selected { [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] get; [MethodImpl(MethodImplOptions.InternalCall), DispId(3)] [param: In] set; }
+	}
+}
