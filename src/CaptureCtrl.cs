@@ -86,7 +86,7 @@ namespace Leadtools.MediaFoundation
       /// <summary>
       /// Connection point opened by CreateSink and closed in DetachSink.
       /// </summary>
-      private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+      private ConnectionPointCookie cookie;
 
       private IltmfCaptureCtrl _ocx;
 
@@ -427,7 +427,7 @@ namespace Leadtools.MediaFoundation
          try
          {
             _sink = new IltmfCaptureCtrlEvents_SinkHelper();
-            cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(_ocx, _sink, typeof(IltmfCaptureCtrlEvents));
+            cookie = new ConnectionPointCookie(_ocx, _sink, typeof(IltmfCaptureCtrlEvents));
             _sink._clickDelegate += new IltmfCaptureCtrlEvents_ClickEventHandler(SinkClick);
             _sink._dblClickDelegate += new IltmfCaptureCtrlEvents_DblClickEventHandler(SinkDblClick);
             _sink._resizeDelegate += new IltmfCaptureCtrlEvents_ResizeEventHandler(SinkResize);

@@ -137,7 +137,7 @@ namespace Leadtools.MediaFoundation
                _axHost.Dispose();
 
             // release the inner ocx
-            if ( this._instance != null )
+            if ( this._instance != null && Marshal.IsComObject( this._instance ) )
                Marshal.FinalReleaseComObject( this._instance );
          }
 

@@ -26,7 +26,7 @@ namespace Leadtools.MediaFoundation
 	public class ConvertCtrl : ControlHost
 	{
 		// Private variables
-		private AxHost.ConnectionPointCookie cookie;
+		private ConnectionPointCookie cookie;
 		private IltmfConvertCtrl _ocx;
 		internal IltmfConvertCtrlEvents_SinkHelper _sink;
 		/// <summary>
@@ -748,7 +748,7 @@ namespace Leadtools.MediaFoundation
 				_sink = new IltmfConvertCtrlEvents_SinkHelper();
 				// The cookie connects _sink to the component's event interface. It is disconnected
 				// in DetachSink.
-				cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(_ocx, _sink, typeof(IltmfConvertCtrlEvents));
+				cookie = new ConnectionPointCookie(_ocx, _sink, typeof(IltmfConvertCtrlEvents));
 
 				// Each sink delegate is bound to a Sink method. A new event needs its field, its
 				// accessors, a line here and the matching removal in DetachSink.

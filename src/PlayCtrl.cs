@@ -21,7 +21,7 @@ namespace Leadtools.MediaFoundation
 		/// <summary>
 		/// Kept so that DetachSink can disconnect the event sink from the component.
 		/// </summary>
-		private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+		private ConnectionPointCookie cookie;
 
 		private IltmfPlayCtrl _ocx;
 		private IltmfPlayCtrlEvents_SinkHelper _sink;
@@ -336,7 +336,7 @@ namespace Leadtools.MediaFoundation
 				_sink = new IltmfPlayCtrlEvents_SinkHelper();
 				// The connection point is joined before the delegates below are attached. An event
 				// fired in between arrives while the helper has no handlers yet.
-				cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(_ocx, _sink, typeof(IltmfPlayCtrlEvents));
+				cookie = new ConnectionPointCookie(_ocx, _sink, typeof(IltmfPlayCtrlEvents));
 				_sink._clickDelegate += new IltmfPlayCtrlEvents_ClickEventHandler(SinkClick);
 				_sink._dblClickDelegate += new IltmfPlayCtrlEvents_DblClickEventHandler(SinkDblClick);
 				_sink._resizeDelegate += new IltmfPlayCtrlEvents_ResizeEventHandler(SinkResize);
