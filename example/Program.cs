@@ -6,8 +6,9 @@ using Leadtools.MediaFoundation;
 namespace Example
 {
    /// <summary>
-   /// Converts the WAVE file named first on the command line into the file named second, in a
-   /// window holding a ConvertCtrl, writes each event to the console and exits when the job ends.
+   /// Converts the WAVE file named first on the command line into the file named second with a
+   /// ConvertCtrl and plays it with a PlayCtrl, in one window; writes each event to the console
+   /// and exits when every job it started has ended.
    /// </summary>
    internal static class Program
    {
@@ -20,16 +21,32 @@ namespace Example
             return 2;
          }
 
-         Form form = new Form { Text = "Media controls example", ClientSize = new Size(480, 200) };
-         ConvertCtrl convert = new ConvertCtrl { Dock = DockStyle.Fill };
-         form.Controls.Add(convert);
+         Form form = new Form { Text = "Media controls example", ClientSize = new Size(480, 320) };
+         FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
+         form.Controls.Add(panel);
+         ConvertCtrl convert = new ConvertCtrl { Size = new Size(460, 100) };
+         PlayCtrl play = new PlayCtrl { Size = new Size(460, 100) };
+         panel.Controls.Add(convert);
+         panel.Controls.Add(play);
 
-         int status = 0;
+         int status = 0, jobs = 2;
+         Action ended = delegate { if (--jobs == 0) form.Close(); };
          convert.Started += delegate { Console.WriteLine("Convert: Started"); };
          convert.Progress += (sender, e) => Console.WriteLine("Convert: Progress " + e.Percent + "%");
-         convert.Complete += delegate { Console.WriteLine("Convert: Complete, " + args[1]); form.Close(); };
-         convert.UserAbort += delegate { Console.WriteLine("Convert: UserAbort"); form.Close(); };
-         convert.ErrorAbort += (sender, e) => { Console.WriteLine("Convert: ErrorAbort " + e.ErrorCode); status = 1; form.Close(); };
+         convert.Complete += delegate { Console.WriteLine("Convert: Complete, " + args[1]); ended(); };
+         convert.UserAbort += delegate { Console.WriteLine("Convert: UserAbort"); ended(); };
+         convert.ErrorAbort += (sender, e) => { Console.WriteLine("Convert: ErrorAbort " + e.ErrorCode); status = 1; ended(); };
+
+         play.StateChanged += (sender, e) =>
+         {
+            Console.WriteLine("Play: StateChanged " + e.LastState + " -> " + e.State);
+            if (e.LastState == PlayState.Running && e.State == PlayState.Stopped)
+            {
+               Console.WriteLine("Play: end of play at " + play.CurrentPosition.ToString("0.00") + " s");
+               ended();
+            }
+         };
+         play.ErrorAbort += (sender, e) => { Console.WriteLine("Play: ErrorAbort " + e.ErrorCode); status = 1; ended(); };
 
          form.Shown += delegate
          {
@@ -38,10 +55,12 @@ namespace Example
                convert.SourceFile = args[0];
                convert.TargetFile = args[1];
                convert.StartConvert();
+               play.SourceFile = args[0];
+               play.Run();
             }
             catch (Exception error)
             {
-               Console.WriteLine("Convert: " + error.Message);
+               Console.WriteLine("Error: " + error.Message);
                status = 1;
                form.Close();
             }

@@ -280,13 +280,17 @@ namespace StandIn
       public double SelectionStart
       {
          get { return _selectionStart; }
-         set { _selectionStart = Math.Max(0, Math.Min(value, Duration)); }
+         set { _selectionStart = Math.Max(0, Math.Min(value, Duration)); SelectionChanged(); }
       }
 
       public double SelectionEnd
       {
          get { return _selectionEnd; }
-         set { _selectionEnd = Math.Max(0, Math.Min(value, Duration)); }
+         set { _selectionEnd = Math.Max(0, Math.Min(value, Duration)); SelectionChanged(); }
+      }
+
+      protected virtual void SelectionChanged()
+      {
       }
 
       public virtual void ResetSource()
