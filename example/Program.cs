@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Leadtools.MediaFoundation;
 
@@ -7,8 +8,9 @@ namespace Example
 {
    /// <summary>
    /// Converts the WAVE file named first on the command line into the file named second with a
-   /// ConvertCtrl and plays it with a PlayCtrl, in one window; writes each event to the console
-   /// and exits when every job it started has ended.
+   /// ConvertCtrl, plays it with a PlayCtrl and captures about a second from the capture devices
+   /// into capture.wav beside the target with a CaptureCtrl, in one window; writes each event to
+   /// the console and exits when every job it started has ended.
    /// </summary>
    internal static class Program
    {
@@ -21,15 +23,18 @@ namespace Example
             return 2;
          }
 
-         Form form = new Form { Text = "Media controls example", ClientSize = new Size(480, 320) };
+         Form form = new Form { Text = "Media controls example", ClientSize = new Size(480, 340) };
          FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.TopDown };
          form.Controls.Add(panel);
          ConvertCtrl convert = new ConvertCtrl { Size = new Size(460, 100) };
          PlayCtrl play = new PlayCtrl { Size = new Size(460, 100) };
+         CaptureCtrl capture = new CaptureCtrl { Size = new Size(460, 100) };
          panel.Controls.Add(convert);
          panel.Controls.Add(play);
+         panel.Controls.Add(capture);
+         string captured = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(args[1])), "capture.wav");
 
-         int status = 0, jobs = 2;
+         int status = 0, jobs = 3;
          Action ended = delegate { if (--jobs == 0) form.Close(); };
          convert.Started += delegate { Console.WriteLine("Convert: Started"); };
          convert.Progress += (sender, e) => Console.WriteLine("Convert: Progress " + e.Percent + "%");
@@ -48,6 +53,11 @@ namespace Example
          };
          play.ErrorAbort += (sender, e) => { Console.WriteLine("Play: ErrorAbort " + e.ErrorCode); status = 1; ended(); };
 
+         capture.Started += delegate { Console.WriteLine("Capture: Started"); };
+         capture.Progress += (sender, e) => Console.WriteLine("Capture: Progress " + e.Percent + " ms");
+         capture.Complete += delegate { Console.WriteLine("Capture: Complete, " + captured); ended(); };
+         capture.ErrorAbort += (sender, e) => { Console.WriteLine("Capture: ErrorAbort " + e.ErrorCode); status = 1; ended(); };
+
          form.Shown += delegate
          {
             try
@@ -57,6 +67,12 @@ namespace Example
                convert.StartConvert();
                play.SourceFile = args[0];
                play.Run();
+               capture.VideoDevices.Selection = 0;
+               capture.AudioDevices.Selection = 0;
+               capture.TargetFile = captured;
+               capture.UseTimeLimit = true;
+               capture.TimeLimit = 1.0;
+               capture.StartCapture(CaptureMode.VideoAndAudio);
             }
             catch (Exception error)
             {

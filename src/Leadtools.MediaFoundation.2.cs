@@ -543,6 +543,8 @@ namespace Leadtools.MediaFoundation
                   break;
                i++;
             }
+            if (i == _list.Count)
+               i = -1;
          }
          return i;
       }

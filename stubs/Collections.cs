@@ -306,3 +306,164 @@ namespace StandIn
       }
    }
 }
+
+namespace StandIn
+{
+   internal class Device : Choice, IltmfDevice
+   {
+      public Device(string name, string friendlyName) : base(name, friendlyName) { }
+   }
+
+   /// <summary>
+   /// The stand-in's one capture device of a kind; none is selected at first.
+   /// </summary>
+   internal class Devices : Choices, IltmfDevices
+   {
+      public Devices(string kind) : base(true)
+      {
+         Add(new Device("StandIn" + kind + "Device", "Stand-in " + kind.ToLower() + " capture device"));
+      }
+
+      public IltmfDevice Item(int Index) { return (IltmfDevice)At(Index); }
+   }
+
+   internal class CaptureInput : Choice, IltmfCaptureInput
+   {
+      public CaptureInput(string name, string friendlyName) : base(name, friendlyName) { }
+   }
+
+   internal class CaptureInputs : Choices, IltmfCaptureInputs
+   {
+      public CaptureInputs() : base(true)
+      {
+         Add(new CaptureInput("Tuner", "Stand-in tuner input"));
+         Add(new CaptureInput("Composite", "Stand-in composite input"));
+         Selection = 0;
+      }
+
+      public IltmfCaptureInput Item(int Index) { return (IltmfCaptureInput)At(Index); }
+   }
+
+   internal class CaptureSubType : Choice, IltmfCaptureSubType
+   {
+      public CaptureSubType(string name, string friendlyName) : base(name, friendlyName) { }
+   }
+
+   internal class CaptureSubTypes : Choices, IltmfCaptureSubTypes
+   {
+      public CaptureSubTypes() : base(true)
+      {
+         Add(new CaptureSubType(Constants.MEDIASUBTYPE_RGB24, "RGB24"));
+         Add(new CaptureSubType(Constants.MEDIASUBTYPE_YUY2, "YUY2"));
+         Selection = 0;
+      }
+
+      public IltmfCaptureSubType Item(int Index) { return (IltmfCaptureSubType)At(Index); }
+   }
+
+   internal class CaptureSize : Choice, IltmfCaptureSize
+   {
+      public CaptureSize(int width, int height) : base(width + "x" + height, width + " x " + height)
+      {
+         Width = width;
+         Height = height;
+      }
+
+      public int Width { get; private set; }
+      public int Height { get; private set; }
+   }
+
+   internal class CaptureSizes : Choices, IltmfCaptureSizes
+   {
+      public CaptureSizes() : base(true)
+      {
+         Add(new CaptureSize(320, 240));
+         Add(new CaptureSize(640, 480));
+         Add(new CaptureSize(160, 120));
+         Selection = 0;
+      }
+
+      public IltmfCaptureSize Item(int Index) { return (IltmfCaptureSize)At(Index); }
+
+      public int Find(int Width, int Height)
+      {
+         return Items.FindIndex(c => ((CaptureSize)c).Width == Width && ((CaptureSize)c).Height == Height);
+      }
+
+      public CaptureSize Selected { get { return (CaptureSize)Items[Math.Max(0, Selection)]; } }
+   }
+
+   /// <summary>
+   /// A video format is a subtype at a frame size; its bit count is the subtype's.
+   /// </summary>
+   internal class VideoFormat : Choice, IltmfVideoFormat
+   {
+      public VideoFormat(CaptureSubType subType, int bitCount, int width, int height) : base(subType.Name, subType.FriendlyName)
+      {
+         BitCount = bitCount;
+         Width = width;
+         Height = height;
+      }
+
+      public string SubTypeName { get { return Name; } }
+      public string SubTypeFriendlyName { get { return FriendlyName; } }
+      public int Width { get; private set; }
+      public int Height { get; private set; }
+      public int Compression { get { return BitCount == 24 ? 0 : 0x32595559; } }
+      public int BitCount { get; private set; }
+   }
+
+   internal class VideoFormats : Choices, IltmfVideoFormats
+   {
+      public VideoFormats(CaptureSubTypes subTypes, CaptureSizes sizes) : base(true)
+      {
+         for (int t = 0; t < subTypes.Count; t++)
+         {
+            for (int s = 0; s < sizes.Count; s++)
+               Add(new VideoFormat((CaptureSubType)subTypes.Item(t), t == 0 ? 24 : 16, sizes.Item(s).Width, sizes.Item(s).Height));
+         }
+         Selection = 0;
+      }
+
+      public IltmfVideoFormat Item(int Index) { return (IltmfVideoFormat)At(Index); }
+
+      public int Find(string SubType, int Width, int Height)
+      {
+         return Items.FindIndex(c => c.Name == SubType && ((VideoFormat)c).Width == Width && ((VideoFormat)c).Height == Height);
+      }
+   }
+
+   internal class AudioFormat : Choice, IltmfAudioFormat
+   {
+      public AudioFormat(int sampleFrequency, int bitsPerSample, int channels) : base(sampleFrequency + "_" + bitsPerSample + "_" + channels, null)
+      {
+         SampleFrequency = sampleFrequency;
+         BitsPerSample = bitsPerSample;
+         Channels = channels;
+      }
+
+      public int SampleFrequency { get; private set; }
+      public int BitsPerSample { get; private set; }
+      public int Channels { get; private set; }
+   }
+
+   internal class AudioFormats : Choices, IltmfAudioFormats
+   {
+      public AudioFormats() : base(true)
+      {
+         Add(new AudioFormat(44100, 16, 2));
+         Add(new AudioFormat(22050, 16, 1));
+         Add(new AudioFormat(8000, 8, 1));
+         Selection = 0;
+      }
+
+      public IltmfAudioFormat Item(int Index) { return (IltmfAudioFormat)At(Index); }
+
+      public int Find(int SampleFrequency, int BitsPerSample, int Channels)
+      {
+         return Items.FindIndex(c => c.Name == SampleFrequency + "_" + BitsPerSample + "_" + Channels);
+      }
+
+      public AudioFormat Selected { get { return (AudioFormat)Items[Math.Max(0, Selection)]; } }
+   }
+}

@@ -62,21 +62,95 @@ namespace StandIn
       private readonly ConnectionPoint _events;
       protected readonly System.Windows.Forms.Timer Timer = new System.Windows.Forms.Timer();
 
+      private readonly Processors _audioProcessors = new Processors("Audio");
+      private readonly Processors _videoProcessors = new Processors("Video");
+      private readonly Dictionary<int, string> _preferredHandlers = new Dictionary<int, string>();
+      private readonly Renderers _audioRenderers = new Renderers();
+      private readonly TargetFormats _targetFormats = new TargetFormats();
+      private string _targetFile = string.Empty;
+      private int _volume;
+      private int _balance;
+
       protected StandInControl()
       {
          _events = new ConnectionPoint(this, typeof(TEvents).GUID);
          Timer.Interval = 40;
          Timer.Tick += delegate { Tick(); };
+         _targetFormats.Selection = 0;
+         Enabled = true;
       }
-
-      private readonly Processors _audioProcessors = new Processors("Audio");
-      private readonly Processors _videoProcessors = new Processors("Video");
-      private readonly Dictionary<int, string> _preferredHandlers = new Dictionary<int, string>();
 
       public IltmfProcessors AudioProcessors { get { return _audioProcessors; } }
       public IltmfProcessors VideoProcessors { get { return _videoProcessors; } }
       public IltmfProcessors SelectedAudioProcessors { get { return _audioProcessors.Selected(); } }
       public IltmfProcessors SelectedVideoProcessors { get { return _videoProcessors.Selected(); } }
+
+      public string TargetFile
+      {
+         get { return _targetFile; }
+         set { _targetFile = value; TargetType = TargetObjectType.File; }
+      }
+
+      public TargetObjectType TargetType { get; set; }
+
+      public void ResetTarget()
+      {
+         _targetFile = string.Empty;
+         TargetType = TargetObjectType.None;
+      }
+
+      public IltmfTargetFormats TargetFormats { get { return _targetFormats; } }
+
+      public TargetFormatType TargetFormat
+      {
+         get { return (TargetFormatType)_targetFormats.Selection; }
+         set { _targetFormats.Selection = (int)value; }
+      }
+
+      public int EstimateOutputBitRate() { return _targetFormats.EstimateOutputBitRate(); }
+
+      public double EstimateOutputSize(double Duration) { return _targetFormats.EstimateOutputSize(Duration); }
+
+      protected bool HasTarget { get { return TargetType == TargetObjectType.File && _targetFile.Length > 0; } }
+
+      /// <summary>
+      /// Volume in hundredths of a decibel, -10000 (silence) to 0 (full); balance -10000 (left)
+      /// to 10000 (right).
+      /// </summary>
+      public int Volume
+      {
+         get { return _volume; }
+         set { _volume = Wave.InRange(value, -10000, 0); }
+      }
+
+      public int Balance
+      {
+         get { return _balance; }
+         set { _balance = Wave.InRange(value, -10000, 10000); }
+      }
+
+
+      public bool Mute { get; set; }
+      public IltmfRenderers AudioRenderers { get { return _audioRenderers; } }
+
+      /// <summary>
+      /// The stock properties: kept as set. A window handle is a Windows handle.
+      /// </summary>
+      public uint BackColor { get; set; }
+      public Leadtools.MediaFoundation.BorderStyle BorderStyle { get; set; }
+      public bool Enabled { get; set; }
+      public Leadtools.MediaFoundation.Appearance Appearance { get; set; }
+      public MousePointer MousePointer { get; set; }
+      public stdole.IPictureDisp MouseIcon { get; set; }
+      public void let_MouseIcon(stdole.IPictureDisp ppMouseIcon) { MouseIcon = ppMouseIcon; }
+      public bool AutoSize { get; set; }
+      public float ScaleLeft { get; set; }
+      public float ScaleTop { get; set; }
+      public float ScaleWidth { get; set; }
+      public float ScaleHeight { get; set; }
+      public ScaleMode ScaleMode { get; set; }
+      public int VideoWindowHandle { get { throw Wave.Error(ErrorCode.E_NOTIMPL); } }
+      public int Window { get { throw Wave.Error(ErrorCode.E_NOTIMPL); } }
 
       public bool FullScreenMode { get; set; }
       public SizeMode VideoWindowSizeMode { get; set; }

@@ -3,7 +3,6 @@
 // timer tick, and raises the events the native control raises. Settings it has no use for keep
 // the value last set; what needs a window handle or a native dialog fails with E_NOTIMPL.
 using System;
-using System.IO;
 using System.Runtime.InteropServices;
 using Leadtools.MediaFoundation;
 
@@ -12,9 +11,7 @@ namespace StandIn
    [Guid("0020000C-2F3C-48A9-A19C-CD7B75212E41")]
    internal class StandInConvertCtrl : SourceControl<IltmfConvertCtrlEvents>, IltmfConvertCtrl
    {
-      private readonly TargetFormats _targetFormats = new TargetFormats();
       private ConvertState _state = ConvertState.NotReady;
-      private string _targetFile = string.Empty;
       private int _convertError;
       private int _percent;
       private WaveWriter _writer;
@@ -24,35 +21,9 @@ namespace StandIn
 
       public StandInConvertCtrl()
       {
-         _targetFormats.Selection = 0;
          PercentCompleteScalar = 100;
       }
 
-      public string TargetFile
-      {
-         get { return _targetFile; }
-         set { _targetFile = value; TargetType = TargetObjectType.File; }
-      }
-
-      public TargetObjectType TargetType { get; set; }
-
-      public void ResetTarget()
-      {
-         _targetFile = string.Empty;
-         TargetType = TargetObjectType.None;
-      }
-
-      public IltmfTargetFormats TargetFormats { get { return _targetFormats; } }
-
-      public TargetFormatType TargetFormat
-      {
-         get { return (TargetFormatType)_targetFormats.Selection; }
-         set { _targetFormats.Selection = (int)value; }
-      }
-
-      public int EstimateOutputBitRate() { return _targetFormats.EstimateOutputBitRate(); }
-
-      public double EstimateOutputSize(double Duration) { return _targetFormats.EstimateOutputSize(Duration); }
 
       public ConvertState State { get { return _state; } }
       public int ConvertError { get { return _convertError; } }
@@ -69,7 +40,7 @@ namespace StandIn
       /// </summary>
       public void StartConvert()
       {
-         if (_state != ConvertState.NotReady || Source == null || TargetType != TargetObjectType.File || _targetFile.Length == 0)
+         if (_state != ConvertState.NotReady || Source == null || !HasTarget)
             throw Wave.Error(ErrorCode.VFW_E_WRONG_STATE);
 
          _start = Source.Bytes(SelectionStart);
@@ -112,7 +83,7 @@ namespace StandIn
          try
          {
             if (_writer == null)
-               _writer = new WaveWriter(new FileStream(_targetFile, FileMode.Create), Source.Channels, Source.SamplesPerSecond, Source.BitsPerSample);
+               _writer = new WaveWriter(Wave.Create(TargetFile), Source.Channels, Source.SamplesPerSecond, Source.BitsPerSample);
 
             int part = Math.Max(Source.BlockAlign, (_end - _start) / 10 / Source.BlockAlign * Source.BlockAlign);
             int count = Math.Min(part, _end - _position);
@@ -129,8 +100,7 @@ namespace StandIn
          }
          catch (Exception error)
          {
-            _convertError = error is COMException ? ((COMException)error).ErrorCode
-               : (int)(error is DirectoryNotFoundException || error is FileNotFoundException ? ErrorCode.STG_E_PATHNOTFOUND : ErrorCode.E_FAIL);
+            _convertError = error is COMException ? ((COMException)error).ErrorCode : (int)ErrorCode.E_FAIL;
             _writer = null;
             Finish();
             Raise(e => e.ErrorAbort((ErrorCode)_convertError));
@@ -163,8 +133,6 @@ namespace StandIn
       public int VideoWindowHeight { get { return 0; } }
       public int VideoWindowLeft { get { return 0; } }
       public int VideoWindowTop { get { return 0; } }
-
-      public int VideoWindowHandle { get { throw Wave.Error(ErrorCode.E_NOTIMPL); } }
 
       public void SaveStillBitmap(string filename, int format, int quality, int flags, int TimeOut)
       {

@@ -13,19 +13,15 @@ namespace StandIn
    [Guid("00200014-2F3C-48A9-A19C-CD7B75212E41")]
    internal class StandInPlayCtrl : SourceControl<IltmfPlayCtrlEvents>, IltmfPlayCtrl
    {
-      private readonly Renderers _audioRenderers = new Renderers();
       private readonly Stopwatch _clock = new Stopwatch();
       private PlayState _state = PlayState.NotReady;
       private double _position;
       private double _rate = 1;
-      private int _volume;
-      private int _balance;
       private int _plays;
 
       public StandInPlayCtrl()
       {
          PlayCount = 1;
-         Enabled = true;
       }
 
       public int State { get { return (int)_state; } }
@@ -174,31 +170,6 @@ namespace StandIn
          }
       }
 
-      /// <summary>
-      /// Volume in hundredths of a decibel, -10000 (silence) to 0 (full); balance -10000 (left)
-      /// to 10000 (right).
-      /// </summary>
-      public int Volume
-      {
-         get { return _volume; }
-         set { _volume = InRange(value, -10000, 0); }
-      }
-
-      public int Balance
-      {
-         get { return _balance; }
-         set { _balance = InRange(value, -10000, 10000); }
-      }
-
-      private static int InRange(int value, int min, int max)
-      {
-         if (value < min || value > max)
-            throw Wave.Error(ErrorCode.E_INVALIDARG);
-         return value;
-      }
-
-      public bool Mute { get; set; }
-      public IltmfRenderers AudioRenderers { get { return _audioRenderers; } }
 
       public string title { get { return Tag("INAM"); } }
       public string Author { get { return Tag("IART"); } }
@@ -235,24 +206,8 @@ namespace StandIn
       public float VideoWindowLeft { get { return 0; } }
       public float VideoWindowTop { get { return 0; } }
 
-      public int VideoWindowHandle { get { throw Wave.Error(ErrorCode.E_NOTIMPL); } }
-      public int Window { get { throw Wave.Error(ErrorCode.E_NOTIMPL); } }
       public bool HasDialog(PlayDlg Dialog) { return false; }
       public void ShowDialog(PlayDlg Dialog, int hWnd) { throw Wave.Error(ErrorCode.E_NOTIMPL); }
       public object GetSubObject(int ObjType) { throw Wave.Error(ErrorCode.E_NOTIMPL); }
-
-      public uint BackColor { get; set; }
-      public Leadtools.MediaFoundation.BorderStyle BorderStyle { get; set; }
-      public bool Enabled { get; set; }
-      public Leadtools.MediaFoundation.Appearance Appearance { get; set; }
-      public MousePointer MousePointer { get; set; }
-      public stdole.IPictureDisp MouseIcon { get; set; }
-      public void let_MouseIcon(stdole.IPictureDisp ppMouseIcon) { MouseIcon = ppMouseIcon; }
-      public bool AutoSize { get; set; }
-      public float ScaleLeft { get; set; }
-      public float ScaleTop { get; set; }
-      public float ScaleWidth { get; set; }
-      public float ScaleHeight { get; set; }
-      public ScaleMode ScaleMode { get; set; }
    }
 }

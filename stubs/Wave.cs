@@ -30,22 +30,40 @@ namespace StandIn
          return new COMException(code.ToString(), (int)code);
       }
 
+      internal static int InRange(int value, int min, int max)
+      {
+         if (value < min || value > max)
+            throw Error(ErrorCode.E_INVALIDARG);
+         return value;
+      }
+
       /// <summary>
-      /// Reads a file; a file that cannot be opened fails with STG_E_PATHNOTFOUND when it is not
-      /// there, E_FAIL otherwise.
+      /// Reads a file; a file that cannot be opened fails with STG_E_PATHNOTFOUND when it or its
+      /// folder is not there, E_FAIL otherwise.
       /// </summary>
       public static Wave FromFile(string fileName)
       {
-         byte[] bytes;
+         return Parse(Open(() => File.ReadAllBytes(fileName)));
+      }
+
+      /// <summary>
+      /// Creates a target file; it fails as a source file that cannot be opened fails.
+      /// </summary>
+      public static Stream Create(string fileName)
+      {
+         return Open(() => new FileStream(fileName, FileMode.Create));
+      }
+
+      private static T Open<T>(Func<T> open)
+      {
          try
          {
-            bytes = File.ReadAllBytes(fileName);
+            return open();
          }
          catch (Exception e)
          {
             throw Error(e is FileNotFoundException || e is DirectoryNotFoundException ? ErrorCode.STG_E_PATHNOTFOUND : ErrorCode.E_FAIL);
          }
-         return Parse(bytes);
       }
 
       /// <summary>
