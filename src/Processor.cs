@@ -48,9 +48,11 @@ namespace Leadtools.MediaFoundation
       }
       void SynchInternalList()
       {
-         // Rebuilds only when the counts differ, so a change that keeps the same count keeps the
-         // cached wrappers.
-         if (_list.Count != _items.Count) { RefreshInternalList(); }
+         // A selected list keeps its count when one processor takes another's place, so the
+         // cached wrappers are rebuilt when an item differs too, not only when the counts do.
+         bool same = _list.Count == _items.Count;
+         for (int i = 0; same && i < _list.Count; i++) { same = ReferenceEquals(_list[i]._obj, _items.Item(i)); }
+         if (!same) { RefreshInternalList(); }
       }
       int Find(string name)
       {
