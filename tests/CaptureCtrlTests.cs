@@ -121,7 +121,7 @@ namespace MediaFoundation.Tests
       }
 
       [Fact]
-      public void AStillFrameIsABitmapOfTheCaptureSize()
+      public void StillsAreBitmapsOfTheCaptureSizeAndManualFramesAreTakenOneByOne()
       {
          CaptureCtrl capture = new CaptureCtrl();
          using (Media.Host(capture))
@@ -134,6 +134,14 @@ namespace MediaFoundation.Tests
                Assert.Equal(new Size(160, 120), still.Size);
 
             Assert.Equal((int)ErrorCode.E_NOTIMPL, Assert.Throws<COMException>(() => capture.GetStillDIB(1000)).ErrorCode);
+
+            capture.TargetFile = Media.TempFile(".wav");
+            capture.StartCapture(CaptureMode.ManualFrames);
+            capture.CaptureFrame();
+            capture.CaptureFrame();
+            Media.Pump(() => false, 100);
+            Assert.Equal(2, capture.DeliveredFrames);
+            capture.StopCapture();
          }
       }
 
