@@ -386,9 +386,9 @@ namespace Leadtools.MediaFoundation
          MemberTypes memberType = method.MemberType;
          System.Windows.Forms.AxHost.ActiveXInvokeKind activeXInvokeKind = System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke;
          string text = method.Name;
-         if (memberType == System.Reflection.MemberTypes.Property)
+         if (method.IsSpecialName && (text.StartsWith("get_") || text.StartsWith("set_")))
          {
-            System.Reflection.ParameterInfo[] pis = System.Reflection.MethodBase.GetCurrentMethod().GetParameters();
+            System.Reflection.ParameterInfo[] pis = method.GetParameters();
             activeXInvokeKind = System.Windows.Forms.AxHost.ActiveXInvokeKind.PropertySet;
             if (pis.Length < 1)
             {

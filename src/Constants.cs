@@ -64,7 +64,7 @@ namespace Leadtools.MediaFoundation
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_IJPG                     = "{47504A49-0000-0010-8000-00AA00389B71}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_IYUV                     = "{56555949-0000-0010-8000-00AA00389B71}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_Jpeg                     = "{6765706A-0000-0010-8000-00AA00389B71}";
-      [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_JPEG_                    = "{4745404A-0000-0010-8000-00AA00389B71}";
+      [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_JPEG_                    = "{4745504A-0000-0010-8000-00AA00389B71}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_L263                     = "{3336324C-0000-0010-8000-00AA00389B71}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_LCMW                     = "{574D434C-0000-0010-8000-00AA00389B71}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_LCW2                     = "{3257434C-0000-0010-8000-00AA00389B71}";
@@ -140,7 +140,7 @@ namespace Leadtools.MediaFoundation
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_Y41P                     = "{50313459-0000-0010-8000-00AA00389B71}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_YUY2                     = "{32595559-0000-0010-8000-00AA00389B71}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_YUYV                     = "{56595559-0000-0010-8000-00AA00389B71}";
-      [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_YV12                     = "{32313259-0000-0010-8000-00AA00389B71}";
+      [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_YV12                     = "{32315659-0000-0010-8000-00AA00389B71}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_YVU9                     = "{39555659-0000-0010-8000-00AA00389B71}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIASUBTYPE_YVYU                     = "{55595659-0000-0010-8000-00AA00389B71}";
 
@@ -156,7 +156,7 @@ namespace Leadtools.MediaFoundation
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIATYPE_Stream                      = "{E436EB83-524F-11CE-9F53-0020AF0BA770}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIATYPE_Text                        = "{73747874-0000-0010-8000-00AA00389B71}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIATYPE_Timecode                    = "{0482DEE3-7817-11CF-8A03-00AA006ECB65}";
-      [MarshalAs(UnmanagedType.LPStr)] public const string MEDIATYPE_URL_STREAM                  = "{74726C6D-0000-0010-8000-00AA00389B71}";
+      [MarshalAs(UnmanagedType.LPStr)] public const string MEDIATYPE_URL_STREAM                  = "{736C7275-0000-0010-8000-00AA00389B71}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIATYPE_VBI                         = "{F72A76E1-EB0A-11D0-ACE4-0000C0CC16BA}";
       [MarshalAs(UnmanagedType.LPStr)] public const string MEDIATYPE_Video                       = "{73646976-0000-0010-8000-00AA00389B71}";      
       /// <summary>

@@ -231,8 +231,8 @@ namespace Leadtools.MediaFoundation
          set
          {
             // MousePointer is assigned before the Custom test below, so the test sees the mapping
-            // of the new cursor.
-            MousePointer = MapCursorToInternal( value.Handle );
+            // of the new cursor. Null resets the cursor to the default.
+            MousePointer = ( value == null ) ? Leadtools.MediaFoundation.MousePointer.Default : MapCursorToInternal( value.Handle );
 
             if ( MousePointer == Leadtools.MediaFoundation.MousePointer.Custom )
             {
@@ -245,6 +245,7 @@ namespace Leadtools.MediaFoundation
                grfx = Graphics.FromImage( img );
 
                value.DrawStretched( grfx, new Rectangle( 0, 0, img.Width, img.Height ) );
+               grfx.Dispose();
                MouseIcon = img;
             }
 

@@ -833,9 +833,9 @@ namespace Leadtools.MediaFoundation
 			AxHost.ActiveXInvokeKind invokeKind = AxHost.ActiveXInvokeKind.MethodInvoke;
 			string desc = method.Name;
 
-			if (method.MemberType == MemberTypes.Property)
+			if (method.IsSpecialName && (desc.StartsWith("get_") || desc.StartsWith("set_")))
 			{
-				System.Reflection.ParameterInfo[] paramInfo = System.Reflection.MethodInfo.GetCurrentMethod().GetParameters();
+				System.Reflection.ParameterInfo[] paramInfo = method.GetParameters();
 
 				invokeKind = AxHost.ActiveXInvokeKind.PropertySet;
 				if (paramInfo.Length < 1)
@@ -894,11 +894,12 @@ namespace Leadtools.MediaFoundation
 			using (new AutoActivation())
 			{
 				_ocx.ResetSource();
-				// The component releases its source first. The wrapper is closed afterwards, and
-				// _sourceStream still refers to it.
+				// The component releases its source first. The wrapper is closed and dropped
+				// afterwards.
 				if (_sourceStream != null)
 				{
 					_sourceStream.Close();
+					_sourceStream = null;
 				}
 			}
 		}

@@ -175,11 +175,7 @@ namespace Leadtools.MediaFoundation
 	      VFW_E_UNSUPPORTED_STREAM = (unchecked ( (int) 0x80040265 )),
 	      VFW_E_NO_TRANSPORT = (unchecked ( (int) 0x80040266 )),
 	      VFW_E_BAD_VIDEOCD = (unchecked ( (int) 0x80040269 )),
-	      /// <summary>
-	      /// Despite the S_ prefix, this value has bit 31 set. As an int it is -2147220880, so a
-	      /// sign-based test counts it as a failure, not a success.
-	      /// </summary>
-	      VFW_S_NO_STOP_TIME = (unchecked ( (int) 0x80040270 )),
+	      VFW_S_NO_STOP_TIME = 0x00040270,
 	      VFW_E_OUT_OF_VIDEO_MEMORY = (unchecked ( (int) 0x80040271 )),
 	      VFW_E_VP_NEGOTIATION_FAILED = (unchecked ( (int) 0x80040272 )),
 	      VFW_E_DDRAW_CAPS_NOT_SUITABLE = (unchecked ( (int) 0x80040273 )),

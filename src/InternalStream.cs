@@ -26,13 +26,14 @@ namespace Leadtools.MediaFoundation
         // Save the object read/write status in constructor
         bool _objCanRead;
         /// <summary>
-        /// Filled only by the IStream constructor from its lock flags. For a .NET source both stay
+        /// Filled only by the IStream constructor from its access mode. For a .NET source both stay
         /// false, and CanRead and CanWrite ask _net instead.
         /// </summary>
         bool _objCanWrite;
 
         // Native COM constants
-        private const int LOCK_WRITE = 1;
+        private const int STGM_WRITE = 1;
+        private const int STGM_READWRITE = 2;
         /// <summary>
         /// These mirror the Win32 STGC_*, STREAM_SEEK_* and STGTY_* values that IStream expects.
         /// </summary>
@@ -75,10 +76,10 @@ namespace Leadtools.MediaFoundation
             // Stat is read once here, so the read and write capabilities below are fixed for the
             // object's lifetime.
             _obj.Stat(out _sstg, 0);
-            // Any supported lock bit counts as readable, and only the LOCK_WRITE bit counts as
-            // writable. With 0 both are false; with 1 both are true; with 2 it is read only.
-            _objCanRead = (_sstg.grfLocksSupported != 0);
-            _objCanWrite = ((_sstg.grfLocksSupported & LOCK_WRITE) != 0);
+            // The access bits of grfMode: STGM_READ (0) reads, STGM_WRITE writes, and
+            // STGM_READWRITE does both.
+            _objCanRead = ((_sstg.grfMode & STGM_WRITE) == 0);
+            _objCanWrite = ((_sstg.grfMode & (STGM_WRITE | STGM_READWRITE)) != 0);
         }
 
         /// <summary>
@@ -167,8 +168,8 @@ namespace Leadtools.MediaFoundation
         {
             get
             {
-                // Reported as seekable whatever the source. The inner stream is not asked.
-                return (true);
+                // A COM stream always seeks; a .NET stream is asked.
+                return (_type != StreamSourceType.dotNet || (_net != null && _net.CanSeek));
             }
         }
 
@@ -235,8 +236,8 @@ namespace Leadtools.MediaFoundation
         }
 
         /// <summary>
-        /// Starts at -1 and changes only in the Position setter and Seek. Read and Write never
-        /// advance it, so the getter reports the last position set or sought.
+        /// The last position set or sought. Read and Write move the inner stream's position, so
+        /// the getter asks the inner stream instead.
         /// </summary>
         long _pos = -1L;
 
@@ -247,12 +248,10 @@ namespace Leadtools.MediaFoundation
         {
             get
             {
-                return (_pos);
+                return (Seek(0L, SeekOrigin.Current));
             }
             set
             {
-                // Stored before forwarding, so the getter returns the requested value even if the
-                // inner seek throws.
                 _pos = value;
                 if (_type == StreamSourceType.dotNet)
                 {
@@ -334,8 +333,8 @@ namespace Leadtools.MediaFoundation
                     case SeekOrigin.End: 
                         dwOrigin = STREAM_SEEK_SET;
                         // Converted to an absolute position from the start. With Length 1000,
-                        // offset 10 gives 990 and offset -10 gives 1010.
-                        offset = this.Length - offset;
+                        // offset -10 gives 990 and offset 10 gives 1010.
+                        offset = this.Length + offset;
                         break;
                 }
                 // Eight bytes to receive the 64-bit new position from IStream.Seek.
@@ -445,17 +444,23 @@ namespace Leadtools.MediaFoundation
                     throw (new COMException("Unable to alloc IStream object memory", retHResult ));
                 }
 
-                // Write the .NET data to the new IStream object.
+                // Write the .NET data to the new IStream object, read from the start to the end
+                // and then back at the position it had.
                 cbNetStream = (int)(_net.Length);
-                // Sized to the full Length, but reading starts at _net's current position, which
-                // is not rewound here.
+                long position = _net.Position;
+                _net.Position = 0;
                 buffer = new byte[cbNetStream];
-                _net.Read(buffer, 0, cbNetStream);
+                int cbRead = 0, cbChunk;
+                while (cbRead < cbNetStream && (cbChunk = _net.Read(buffer, cbRead, cbNetStream - cbRead)) > 0)
+                    cbRead += cbChunk;
+                _net.Position = position;
                 // A zero pointer, so the written byte count is not returned.
-                ppstm.Write(buffer, cbNetStream, pcbWritten);
+                ppstm.Write(buffer, cbRead, pcbWritten);
 
-                // Commit the data written to the new IStream object.
+                // Commit the data written to the new IStream object; its seek pointer takes the
+                // original's position.
                 ppstm.Commit(STGC_OVERWRITE);
+                ppstm.Seek(position, STREAM_SEEK_SET, IntPtr.Zero);
             }
             else
             {
@@ -482,8 +487,9 @@ namespace Leadtools.MediaFoundation
         }
 
         /// <summary>
-        /// A .NET source ignores cb. It reads up to the full Length from the current position,
-        /// reports the count read if pcbRead is set, and then commits the destination.
+        /// A .NET source reads up to cb bytes from the current position, writes what it read,
+        /// reports the 64-bit counts if pcbRead and pcbWritten are set, and then commits the
+        /// destination.
         /// </summary>
         public void CopyTo(IStream pstm, long cb, IntPtr pcbRead, IntPtr pcbWritten)
         {
@@ -495,14 +501,19 @@ namespace Leadtools.MediaFoundation
             {
                 if (_net != null)
                 {
-                    int len = (int)_net.Length;
+                    // cb is unsigned on the COM side, so all ones asks for everything.
+                    int len = (int)Math.Min((ulong)cb, (ulong)(_net.Length - _net.Position));
                     byte[] arrBuf = new byte[len];
                     int retLen = _net.Read(arrBuf, 0, len);
                     if (pcbRead != IntPtr.Zero)
                     {
-                        Marshal.WriteInt32(pcbRead, retLen);
+                        Marshal.WriteInt64(pcbRead, retLen);
                     }
-                    pstm.Write(arrBuf, len, pcbWritten);
+                    pstm.Write(arrBuf, retLen, IntPtr.Zero);
+                    if (pcbWritten != IntPtr.Zero)
+                    {
+                        Marshal.WriteInt64(pcbWritten, retLen);
+                    }
                     pstm.Commit(STGC_OVERWRITE);
                 }
             }
@@ -567,8 +578,8 @@ namespace Leadtools.MediaFoundation
                     long seekRet = _net.Seek(dlibMove, dotNetSeekOrigin);
                     if (plibNewPosition != IntPtr.Zero)
                     {
-                        // Written with pointer width, the size of IntPtr in the running process.
-                        Marshal.WriteIntPtr(plibNewPosition, new IntPtr(seekRet));
+                        // The new position is a 64-bit value whatever the process's pointer size.
+                        Marshal.WriteInt64(plibNewPosition, seekRet);
                     }
                 }
             }

@@ -20,7 +20,8 @@ namespace Leadtools.MediaFoundation
 
       public override bool Equals(object obj)
       {
-         return _obj.Equals(obj);
+         AudioFormat other = obj as AudioFormat;
+         return other != null && _obj.Equals(other._obj);
       }
 
       public override int GetHashCode()

@@ -10,7 +10,7 @@ namespace Leadtools.MediaFoundation
          _obj = source;
       }
       
-      public override bool Equals(object obj) {return _obj.Equals(obj);}
+      public override bool Equals(object obj) {CaptureInput other = obj as CaptureInput; return other != null && _obj.Equals(other._obj);}
       public override int GetHashCode() {return _obj.GetHashCode();}
       public override string ToString() {return FriendlyName;}
       public string Name {get {return  _obj.Name;}}
@@ -170,7 +170,7 @@ namespace Leadtools.MediaFoundation
          _obj = source;
       }
       
-      public override bool Equals(object obj) {return _obj.Equals(obj);}
+      public override bool Equals(object obj) {CaptureSize other = obj as CaptureSize; return other != null && _obj.Equals(other._obj);}
       public override int GetHashCode() {return _obj.GetHashCode();}
       /// <summary>
       /// A 640 by 480 size prints as "(640,480)".
@@ -317,7 +317,7 @@ namespace Leadtools.MediaFoundation
          _obj = source;
       }
       
-      public override bool Equals(object obj) {return _obj.Equals(obj);}
+      public override bool Equals(object obj) {CaptureSubType other = obj as CaptureSubType; return other != null && _obj.Equals(other._obj);}
       public override int GetHashCode() {return _obj.GetHashCode();}
       public override string ToString() {return FriendlyName;}
       public string Name {get {return  _obj.Name;}}
@@ -474,7 +474,7 @@ namespace Leadtools.MediaFoundation
          _obj = source;
       }
       
-      public override bool Equals(object obj) {return _obj.Equals(obj);}
+      public override bool Equals(object obj) {Device other = obj as Device; return other != null && _obj.Equals(other._obj);}
       public override int GetHashCode() {return _obj.GetHashCode();}
       public override string ToString() {return FriendlyName;}
       public string Name {get {return  _obj.Name;}}
@@ -674,12 +674,12 @@ namespace Leadtools.MediaFoundation
       }
       
       /// <summary>
-      /// Re-enumerates in the toolkit, then rebuilds the wrappers only if the device count changed.
+      /// Re-enumerates in the toolkit, then rebuilds the wrappers over the devices it now holds.
       /// </summary>
       public void Refresh()
       {
          _items.Refresh();
-         SynchInternalList();
+         RefreshInternalList();
       }
    }
    #endregion
@@ -782,7 +782,7 @@ namespace Leadtools.MediaFoundation
          _obj = source;
       }
       
-      public override bool Equals(object obj) {return _obj.Equals(obj);}
+      public override bool Equals(object obj) {VideoFormat other = obj as VideoFormat; return other != null && _obj.Equals(other._obj);}
       public override int GetHashCode() {return _obj.GetHashCode();}
       public override string ToString() {return SubTypeFriendlyName;}
       public bool Selected

@@ -877,19 +877,10 @@ namespace Leadtools.MediaFoundation
       }
 
       /// <summary>
-      /// Only suppresses finalization, so after this call the finalizer's Unadvise pass never runs.
-      /// Handlers that should be disconnected have to be removed before Dispose.
+      /// Disconnects every remaining sink helper and releases the connection point. It takes the
+      /// same lock as the event accessors, as it also runs on the finalizer thread.
       /// </summary>
       public void Dispose()
-      {
-         GC.SuppressFinalize(this);
-      }
-
-      /// <summary>
-      /// Disconnects every remaining sink helper and releases the connection point. It runs on the
-      /// finalizer thread, so it takes the same lock as the event accessors.
-      /// </summary>
-      ~ ltmfPlayCtrlClass()
       {
          IConnectionPoint pConnectionPoint = null;
          IltmfPlayCtrlEvents_SinkHelper SinkHelper = null;
@@ -921,9 +912,11 @@ namespace Leadtools.MediaFoundation
                   }
                   while (!(nIndex == nCount));
                }
-               // Released once, after every cookie has been unadvised. The field is left as it is
-               // because the object is being finalized.
+               // Released once, after every cookie has been unadvised. Both fields are dropped, as
+               // the last remove drops them.
                Marshal.ReleaseComObject(pConnectionPoint);
+               m_ConnectionPoint = null;
+               m_aEventSinkHelpers = null;
             }
          }
          catch (Exception)
@@ -933,6 +926,15 @@ namespace Leadtools.MediaFoundation
          {
             Monitor.Exit(this);
          }
+         GC.SuppressFinalize(this);
+      }
+
+      /// <summary>
+      /// Runs the cleanup of Dispose for an instance that was never disposed.
+      /// </summary>
+      ~ ltmfPlayCtrlClass()
+      {
+         Dispose();
       }
 
       /// <summary>

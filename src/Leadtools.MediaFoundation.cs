@@ -253,21 +253,11 @@ namespace Leadtools.MediaFoundation {
         }
 
         /// <summary>
-        /// Only suppresses finalization and does not Unadvise or release the connection point. Once
-        /// this has run, sinks still advised are detached only by removing each handler through its
-        /// event.
-        /// </summary>
-        public void Dispose()
-        {
-            GC.SuppressFinalize(this);
-        }
-
-        /// <summary>
         /// Detaches every sink still in the list by its own cookie, then releases the connection
         /// point. It takes the same lock on this as the add and remove accessors. Exceptions are
         /// swallowed because an exception escaping a finalizer ends the process.
         /// </summary>
-        ~ltmfCaptureCtrlClass()
+        public void Dispose()
         {
             bool lockTaken = false;
             try
@@ -297,9 +287,11 @@ namespace Leadtools.MediaFoundation {
                             }
                             while (num2 < count);
                         }
-                        // The list and fields are left as they are because the object is being
-                        // finalized and nothing reads them afterwards.
+                        // Both fields are dropped, so a second Dispose does nothing and a later add
+                        // runs Init again.
                         Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                        this.m_ConnectionPoint = null;
+                        this.m_aEventSinkHelpers = null;
                     }
                 }
                 catch (Exception)
@@ -315,6 +307,15 @@ namespace Leadtools.MediaFoundation {
                     Monitor.Exit(this);
                 }
             }
+            GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Runs the cleanup of Dispose for an instance that was never disposed.
+        /// </summary>
+        ~ltmfCaptureCtrlClass()
+        {
+            Dispose();
         }
 
         /// <summary>

@@ -417,9 +417,9 @@ namespace Leadtools.MediaFoundation
 			
 			AxHost.ActiveXInvokeKind actKind = AxHost.ActiveXInvokeKind.MethodInvoke;
 			string methodName = methodBase.Name;
-			if (methodBase.MemberType == MemberTypes.Property)
+			if (methodBase.IsSpecialName && (methodName.StartsWith("get_") || methodName.StartsWith("set_")))
 			{
-				ParameterInfo[] methodArgs = MethodInfo.GetCurrentMethod().GetParameters();
+				ParameterInfo[] methodArgs = methodBase.GetParameters();
 				actKind = AxHost.ActiveXInvokeKind.PropertySet;
 				if (methodArgs.Length < 1)
 				{
@@ -624,6 +624,7 @@ namespace Leadtools.MediaFoundation
 				if (_sourceStream != null)
 				{
 					_sourceStream.Close();
+					_sourceStream = null;
 				}
 			}
 		}

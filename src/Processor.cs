@@ -12,7 +12,7 @@ namespace Leadtools.MediaFoundation
           else { _obj = source; }
       }
       public override string ToString() { return FriendlyName; }
-      public override bool Equals(object obj) { return _obj.Equals(obj); }
+      public override bool Equals(object obj) { Processor other = obj as Processor; return other != null && _obj.Equals(other._obj); }
       public override int GetHashCode() { return _obj.GetHashCode(); }
       public string Name { get { return _obj.Name; } }
       public string FriendlyName { get { return _obj.FriendlyName; } }

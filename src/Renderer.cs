@@ -12,7 +12,7 @@ namespace Leadtools.MediaFoundation
           else { _obj = source; }
       }
       public override string ToString() { return FriendlyName; }
-      public override bool Equals(object obj) { return _obj.Equals(obj); }
+      public override bool Equals(object obj) { Renderer other = obj as Renderer; return other != null && _obj.Equals(other._obj); }
       public override int GetHashCode() { return _obj.GetHashCode(); }
       public string Name { get { return _obj.Name; } }
       public string FriendlyName { get { return _obj.FriendlyName; } }
@@ -116,9 +116,9 @@ namespace Leadtools.MediaFoundation
       }
       public void Refresh()
       {
-         // Refreshes the underlying list first so the sync compares against the new count.
+         // Refreshes the underlying list first, then rebuilds the wrappers over its new items.
          _items.Refresh();
-         SynchInternalList();
+         RefreshInternalList();
       }
    }
 

@@ -39,7 +39,8 @@ namespace Leadtools.MediaFoundation
 
       public override bool Equals(object obj)
       {
-         return _obj.Equals(obj);
+         TargetAudioFormat other = obj as TargetAudioFormat;
+         return other != null && _obj.Equals(other._obj);
       }
 
       public override int GetHashCode()

@@ -42,7 +42,8 @@ namespace Leadtools.MediaFoundation
 
       public override bool Equals(object obj)
       {
-         return _obj.Equals(obj);
+         TargetAudioType other = obj as TargetAudioType;
+         return other != null && _obj.Equals(other._obj);
       }
 
       public override int GetHashCode()

@@ -40,7 +40,8 @@ namespace Leadtools.MediaFoundation
 
       public override bool Equals(object obj)
       {
-         return _obj.Equals(obj);
+         TargetFormat other = obj as TargetFormat;
+         return other != null && _obj.Equals(other._obj);
       }
 
       public override int GetHashCode()

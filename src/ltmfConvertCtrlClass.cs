@@ -474,19 +474,11 @@ namespace Leadtools.MediaFoundation
 			this.m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
-		/// This only suppresses finalization. It neither unadvises sinks nor releases the
-		/// connection point, and after it the cleanup in the finalizer never runs for this
-		/// instance.
+		/// Cleanup: every sink still in the list is unadvised with its own cookie, and then the
+		/// connection point is released. It does nothing when no handler is attached, because
+		/// m_ConnectionPoint is null both before the first add and after the last remove.
 		/// </summary>
 		public void Dispose() {
-			System.GC.SuppressFinalize(this);
-		}
-		/// <summary>
-		/// Finalizer cleanup: every sink still in the list is unadvised with its own cookie, and
-		/// then the connection point is released. It does nothing when no handler is attached,
-		/// because m_ConnectionPoint is null both before the first add and after the last remove.
-		/// </summary>
-		~ltmfConvertCtrlClass() {
 			// This takes the same monitor as the lock(this) blocks in the event accessors, so no
 			// add or remove can change the list while this loop walks it.
 			System.Threading.Monitor.Enter(this);
@@ -509,12 +501,22 @@ namespace Leadtools.MediaFoundation
 					// The connection point is released only after the loop, because every Unadvise
 					// call goes through this reference.
 					System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					// Both fields are dropped, as the last remove drops them.
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
 				}
 			} catch (System.Exception) {
 			} finally {
 				// Exit is in finally so the monitor is released even when the cleanup throws.
 				System.Threading.Monitor.Exit(this);
 			}
+			System.GC.SuppressFinalize(this);
+		}
+		/// <summary>
+		/// The finalizer runs the cleanup of Dispose for an instance that was never disposed.
+		/// </summary>
+		~ltmfConvertCtrlClass() {
+			this.Dispose();
 		}
 
 		/// <summary>

@@ -43,9 +43,13 @@ namespace MediaFoundation.Tests
             Assert.True(capture.VideoCaptureFormats.Count >= 2);
             Assert.True(capture.VideoInputs.Count >= 2);
             Assert.Null(capture.AudioCaptureFormats);
+            foreach (object wrapper in new object[] { device, sizes[0], capture.VideoCaptureSubTypes[0], capture.VideoCaptureFormats[0], capture.VideoInputs[0] })
+               Assert.True(wrapper.Equals(wrapper), wrapper.GetType().Name + " equals itself");
 
             device.Selected = false;
             Assert.Equal(-1, capture.VideoDevices.Selection);
+            capture.ResetCursor();
+            Assert.Equal(System.Windows.Forms.Cursors.Default, capture.Cursor);
          }
       }
 
@@ -62,6 +66,7 @@ namespace MediaFoundation.Tests
             SelectDevices(capture);
             AudioFormats formats = capture.AudioCaptureFormats;
             formats.Selection = formats.IndexOf(8000, 8, 1);
+            Assert.True(formats[0].Equals(formats[0]));
             string target = Media.TempFile(".wav");
             capture.TargetFile = target;
             capture.TargetFormat = TargetFormatType.MP4;

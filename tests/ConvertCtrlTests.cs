@@ -157,6 +157,8 @@ namespace MediaFoundation.Tests
             Assert.True(format.VideoFormats.Count >= 2);
 
             TargetAudioTypes types = audioFormats[0].AudioTypes;
+            foreach (object wrapper in new object[] { format, audioFormats[0], types[1], format.VideoFormats[0], convert.VideoProcessors[0] })
+               Assert.True(wrapper.Equals(wrapper), wrapper.GetType().Name + " equals itself");
             format.SetAudioType(types[1]);
             Assert.Equal(types[1].AudioNumChannels, format.AudioNumChannels);
             Assert.Equal(1, types.FindFormat(format));

@@ -37,5 +37,31 @@ namespace MediaFoundation.Tests
             Marshal.FreeHGlobal(count);
          }
       }
+
+      [Fact]
+      public void PositionFollowsReadsAndWritesAndCopyToTakesOnlyTheCountAsked()
+      {
+         InternalStream stream = new InternalStream(new MemoryStream());
+         stream.Write(new byte[] { 1, 2, 3, 4, 5, 6, 7 }, 0, 7);
+         Assert.Equal(7, stream.Position);
+         stream.Position = 2;
+         stream.Read(new byte[1], 0, 1);
+         Assert.Equal(3, stream.Position);
+
+         MemoryStream copy = new MemoryStream();
+         ((IStream)stream).CopyTo(new InternalStream(copy), 3, IntPtr.Zero, IntPtr.Zero);
+         Assert.Equal(new byte[] { 4, 5, 6 }, copy.ToArray());
+      }
+
+      [Fact]
+      public void AnIStreamWithoutRegionLocksReadsAndSeeksFromItsEnd()
+      {
+         InternalStream wrapper = new InternalStream((IStream)new InternalStream(new MemoryStream(new byte[10])));
+         // The wrapped IStream is managed here, and ReleaseComObject refuses it on release.
+         GC.SuppressFinalize(wrapper);
+         Assert.True(wrapper.CanRead);
+         Assert.Equal(8, wrapper.Seek(-2, SeekOrigin.End));
+         Assert.Equal(8, wrapper.Position);
+      }
    }
 }

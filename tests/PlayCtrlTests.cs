@@ -146,6 +146,7 @@ namespace MediaFoundation.Tests
             renderers[1].Selected = true;
             Assert.Equal(1, renderers.Selection);
             Assert.False(renderers[0].Selected);
+            Assert.True(renderers[1].Equals(renderers[1]));
          }
       }
 
