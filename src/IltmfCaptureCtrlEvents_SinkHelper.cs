@@ -49,11 +49,11 @@ namespace Leadtools.MediaFoundation
       }
 
       public IltmfCaptureCtrlEvents_ErrorAbortEventHandler _errorAbortDelegate;
-      public void ErrorAbort(ErrorCode err)
+      public void ErrorAbort(ErrorCode errorcode)
       {
          if (_errorAbortDelegate != null)
          {
-            _errorAbortDelegate(err);
+            _errorAbortDelegate(errorcode);
          }
       }
 
@@ -62,11 +62,11 @@ namespace Leadtools.MediaFoundation
       /// The first key argument is forwarded by reference, so a value the handler assigns is what
       /// the caller sees afterwards.
       /// </summary>
-      public void KeyDown(ref short numRef1, short num1)
+      public void KeyDown(ref short KeyCode, short ShiftState)
       {
          if (_keyDownDelegate != null)
          {
-            _keyDownDelegate(ref numRef1, num1);
+            _keyDownDelegate(ref KeyCode, ShiftState);
          }
       }
 
@@ -74,20 +74,20 @@ namespace Leadtools.MediaFoundation
       /// <summary>
       /// Same by-reference rule as KeyDown: a handler may replace the key value.
       /// </summary>
-      public void KeyPress(ref short numRef1)
+      public void KeyPress(ref short KeyAscii)
       {
          if (_keyPressDelegate != null)
          {
-            _keyPressDelegate(ref numRef1);
+            _keyPressDelegate(ref KeyAscii);
          }
       }
 
       public IltmfCaptureCtrlEvents_KeyUpEventHandler _keyUpDelegate;
-      public void KeyUp(ref short numRef1, short num1)
+      public void KeyUp(ref short KeyCode, short ShiftState)
       {
          if (_keyUpDelegate != null)
          {
-            _keyUpDelegate(ref numRef1, num1);
+            _keyUpDelegate(ref KeyCode, ShiftState);
          }
       }
 
@@ -95,29 +95,29 @@ namespace Leadtools.MediaFoundation
       /// <summary>
       /// Mouse arguments go to the handler unchanged and in the order received.
       /// </summary>
-      public void MouseDown(short num1, short num2, float single1, float single2)
+      public void MouseDown(short button, short Shift, float x, float y)
       {
          if (_mouseDownDelegate != null)
          {
-            _mouseDownDelegate(num1, num2, single1, single2);
+            _mouseDownDelegate(button, Shift, x, y);
          }
       }
 
       public IltmfCaptureCtrlEvents_MouseMoveEventHandler _mouseMoveDelegate;
-      public void MouseMove(short num1, short num2, float single1, float single2)
+      public void MouseMove(short button, short Shift, float x, float y)
       {
          if (_mouseMoveDelegate != null)
          {
-            _mouseMoveDelegate(num1, num2, single1, single2);
+            _mouseMoveDelegate(button, Shift, x, y);
          }
       }
 
       public IltmfCaptureCtrlEvents_MouseUpEventHandler _mouseUpDelegate;
-      public void MouseUp(short num1, short num2, float single1, float single2)
+      public void MouseUp(short button, short Shift, float x, float y)
       {
          if (_mouseUpDelegate != null)
          {
-            _mouseUpDelegate(num1, num2, single1, single2);
+            _mouseUpDelegate(button, Shift, x, y);
          }
       }
 
@@ -125,11 +125,11 @@ namespace Leadtools.MediaFoundation
       /// <summary>
       /// The progress value is passed through as an int with no scaling or range check.
       /// </summary>
-      public void Progress(int num1)
+      public void Progress(int Percent)
       {
          if (_progressDelegate != null)
          {
-            _progressDelegate(num1);
+            _progressDelegate(Percent);
          }
       }
 

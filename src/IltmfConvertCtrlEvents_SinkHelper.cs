@@ -3,7 +3,7 @@ using System.Runtime.InteropServices;
 
 namespace Leadtools.MediaFoundation
 {
-   #region ltmfConvertCtrlEvents_SinkHelper class
+   #region IltmfConvertCtrlEvents_SinkHelper class
 
    /// <summary>
    /// Object the control calls back on. ClassInterfaceType.None exposes only the implemented event
@@ -41,7 +41,6 @@ namespace Leadtools.MediaFoundation
       {
       }
 
-      //--method: ltmfConvertCtrlEvents_Resize
       public void Resize() 
       {
          // Every event method follows this pattern. With no handler in the field, the call is
@@ -50,95 +49,82 @@ namespace Leadtools.MediaFoundation
             _resizeDelegate();
       }
 
-      //--method: ltmfConvertCtrlEvents_Click
       public void Click() 
       {
          if (_clickDelegate != null) 
             _clickDelegate();
       }
 
-      //--method: ltmfConvertCtrlEvents_DblClick
       public void DblClick() 
       {
          if (_dblClickDelegate != null) 
             _dblClickDelegate();
       }
 
-      //--method: ltmfConvertCtrlEvents_KeyDown
-      public void KeyDown(ref short numRef1, short num1) 
+      public void KeyDown(ref short KeyCode, short ShiftState) 
       {
-         // numRef1 is passed by ref, so a handler that assigns it changes the value the caller
+         // KeyCode is passed by ref, so a handler that assigns it changes the value the caller
          // holds once this returns. KeyPress and KeyUp behave the same way.
          if (_keyDownDelegate != null) 
-            _keyDownDelegate(ref numRef1, num1);
+            _keyDownDelegate(ref KeyCode, ShiftState);
       }
       
-      //--method: ltmfConvertCtrlEvents_KeyPress
-      public void KeyPress(ref short numRef1) 
+      public void KeyPress(ref short KeyAscii) 
       {
          if (_keyPressDelegate != null) 
-            _keyPressDelegate(ref numRef1);
+            _keyPressDelegate(ref KeyAscii);
       }
 
-      //--method: ltmfConvertCtrlEvents_KeyUp
-      public void KeyUp(ref short numRef1, short num1) 
+      public void KeyUp(ref short KeyCode, short ShiftState) 
       {
          if (_keyUpDelegate != null) 
-            _keyUpDelegate(ref numRef1, num1);
+            _keyUpDelegate(ref KeyCode, ShiftState);
       }
 
-      //--method: ltmfConvertCtrlEvents_MouseDown
-      public void MouseDown(short num1, short num2, float single1, float single2) 
+      public void MouseDown(short button, short Shift, float x, float y) 
       {
          if (_mouseDownDelegate != null) 
-            _mouseDownDelegate(num1, num2, single1, single2);
+            _mouseDownDelegate(button, Shift, x, y);
       }
 
-      //--method: ltmfConvertCtrlEvents_MouseMove
-      public void MouseMove(short num1, short num2, float single1, float single2) 
+      public void MouseMove(short button, short Shift, float x, float y) 
       {
          if (_mouseMoveDelegate != null) 
-            _mouseMoveDelegate(num1, num2, single1, single2);
+            _mouseMoveDelegate(button, Shift, x, y);
       }
 
-      //--method: ltmfConvertCtrlEvents_MouseUp
-      public void MouseUp(short num1, short num2, float single1, float single2) 
+      public void MouseUp(short button, short Shift, float x, float y) 
       {
          if (_mouseUpDelegate != null) 
-            _mouseUpDelegate(num1, num2, single1, single2);
+            _mouseUpDelegate(button, Shift, x, y);
       }
 
-      //--method: ltmfConvertCtrlEvents_Complete
       public void Complete()
       { 
          if (_completeDelegate != null) 
             _completeDelegate();
       }
 
-      //--method: ltmfConvertCtrlEvents_ErrorAbort
-      public void ErrorAbort(ErrorCode err)
+      public void ErrorAbort(ErrorCode errorcode)
       {
-         // err is forwarded unchanged. No check or mapping happens here.
+         // errorcode is forwarded unchanged. No check or mapping happens here.
          if (_errorAbortDelegate != null)
-            _errorAbortDelegate(err);
+            _errorAbortDelegate(errorcode);
       }
 
-      //--method: ltmfConvertCtrlEvents_Progress
-      public void Progress(int num1)
+      public void Progress(int Percent)
       {
-         // num1 is passed through as received. No range is enforced on it here.
+         // Percent is passed through as received. No range is enforced on it here.
          if (_progressDelegate != null)
-            _progressDelegate(num1);
+            _progressDelegate(Percent);
       }
 
-      //--method: ltmfConvertCtrlEvents_Started
       public void Started() 
       {
          if (_startedDelegate != null) 
             _startedDelegate();
       }
 
-      //--method: ltmfConvertCtrlEvents_UserAbort
       public void UserAbort()
       {
          if (_userAbortDelegate != null)
