@@ -1216,8 +1216,7 @@ namespace Leadtools.MediaFoundation
          [MethodImpl(MethodImplOptions.NoInlining)] get
          {
             CheckObject();
-            // NumDropped is narrowed to int.
-            return (int) _ocx.NumDropped;
+            return _ocx.NumDropped;
          }
       }
 
@@ -1228,7 +1227,7 @@ namespace Leadtools.MediaFoundation
          [MethodImpl(MethodImplOptions.NoInlining)] get
          {
             CheckObject();
-            return (int)_ocx.NumNotDropped;
+            return _ocx.NumNotDropped;
          }
       }
 

@@ -61,8 +61,7 @@ namespace Leadtools.MediaFoundation
       private int Find(string name)
       {
          SynchInternalList();
-         int pos = _items.Find(name);
-         return pos;
+         return _items.Find(name);
       }
       public override string ToString()
       {

@@ -57,8 +57,7 @@ namespace Leadtools.MediaFoundation
       private int Find(int Width, int Height)
       {
          SynchInternalList();
-         int pos = _items.Find(Width, Height);
-         return pos;
+         return _items.Find(Width, Height);
       }
       public override string ToString()
       {

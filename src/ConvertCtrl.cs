@@ -1308,12 +1308,10 @@ namespace Leadtools.MediaFoundation
 			get
 			{
 				CheckObject();
-				string value;
 				using (new AutoActivation())
 				{
-					value = _ocx.sourcefile;
+					return _ocx.sourcefile;
 				}
-				return value;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
@@ -1343,12 +1341,10 @@ namespace Leadtools.MediaFoundation
 			get
 			{
 				CheckObject();
-				object value;
 				using (new AutoActivation())
 				{
-					value = _ocx.SourceObject;
+					return _ocx.SourceObject;
 				}
-				return value;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set
@@ -1368,12 +1364,10 @@ namespace Leadtools.MediaFoundation
 			get
 			{
 				CheckObject();
-				Stream value;
 				using (new AutoActivation())
 				{
-					value = _sourceStream;
+					return _sourceStream;
 				}
-				return value;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			set

@@ -111,8 +111,7 @@ namespace Leadtools.MediaFoundation
             // makes a second call skip the release.
             if (_obj != null)
             {
-                // Cast as object to avoid recursive GC loop
-                Marshal.ReleaseComObject(_obj as object);
+                Marshal.ReleaseComObject(_obj);
                 _obj = null;
             }
             base.Dispose(disposing);
@@ -133,8 +132,7 @@ namespace Leadtools.MediaFoundation
             }
             if (_obj != null)
             {
-                // Cast as object to avoid recursive GC loop
-                Marshal.ReleaseComObject(_obj as object);
+                Marshal.ReleaseComObject(_obj);
                 _obj = null;
             }
             // A forced full collection on every Close. It blocks the calling thread while it runs.

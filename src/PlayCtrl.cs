@@ -541,8 +541,7 @@ namespace Leadtools.MediaFoundation
 
 			// The mask flags go to the component as an int, and the answer comes back as the same
 			// flags type. Bits that the enum does not name pass through unchanged.
-			int _ret = (int) _ocx.CheckSeekingCapabilities((int) mask);
-			return (PlaySeeking) _ret;
+			return (PlaySeeking) _ocx.CheckSeekingCapabilities((int) mask);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -550,8 +549,7 @@ namespace Leadtools.MediaFoundation
 		{
 			this.CheckObject();
 
-			int _ret = (int) _ocx.GetStillDIB(timeOut);
-			return (IntPtr) _ret;
+			return (IntPtr) _ocx.GetStillDIB(timeOut);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -559,8 +557,7 @@ namespace Leadtools.MediaFoundation
 		{
 			this.CheckObject();
 
-			stdole.IPictureDisp _ret  = (stdole.IPictureDisp) _ocx.GetStillPicture(timeOut);
-			return ltmfAxComHelp.GetPictureFromIPicture(_ret);
+			return ltmfAxComHelp.GetPictureFromIPicture(_ocx.GetStillPicture(timeOut));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -1010,11 +1007,7 @@ namespace Leadtools.MediaFoundation
 				{
 					using (AutoActivation a = new AutoActivation())
 					{
-						bool ret;
-
-						ret =  _ocx.Enabled;
-
-						return ret;
+						return _ocx.Enabled;
 					}
 				}
 				else 
@@ -1071,8 +1064,7 @@ namespace Leadtools.MediaFoundation
 			get
 			{
 				this.CheckObject();
-				stdole.IPictureDisp _ret  = (stdole.IPictureDisp) _ocx.MouseIcon;
-				return ltmfAxComHelp.GetPictureFromIPicture(_ret);
+				return ltmfAxComHelp.GetPictureFromIPicture(_ocx.MouseIcon);
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -1335,12 +1327,10 @@ namespace Leadtools.MediaFoundation
 			get
 			{
 				this.CheckObject();
-				string ret;
 				using (AutoActivation a = new AutoActivation())
 				{
-					ret = _ocx.sourcefile;
+					return _ocx.sourcefile;
 				}
-				return ret;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -1350,7 +1340,7 @@ namespace Leadtools.MediaFoundation
 				{
 					// At design time, AutoStart and AutoRewind are switched off on the component
 					// before the file is assigned, and they stay off afterwards.
-					if (this.DesignMode == true)
+					if (this.DesignMode)
 					{
 						this.AutoStart = false;
 						this.AutoRewind = false;
@@ -1379,12 +1369,10 @@ namespace Leadtools.MediaFoundation
 			get
 			{
 				this.CheckObject();
-				object ret;
 				using (AutoActivation a = new AutoActivation())
 				{
-					ret = _ocx.SourceObject;
+					return _ocx.SourceObject;
 				}
-				return ret;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
@@ -1404,14 +1392,12 @@ namespace Leadtools.MediaFoundation
 			get
 			{
 				this.CheckObject();
-				System.IO.Stream ret;
 				using (AutoActivation a = new AutoActivation())
 				{
 					// Returns the InternalStream wrapper, not the stream that was assigned. A
 					// reference comparison with the assigned stream is therefore false.
-					ret = _sourceStream;
+					return _sourceStream;
 				}
-				return ret;
 			}
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			set

@@ -61,8 +61,7 @@ namespace Leadtools.MediaFoundation
       private int Find(string SubTypeName, int Width, int Height)
       {
          SynchInternalList();
-         int pos = _items.Find(SubTypeName, Width, Height);
-         return pos;
+         return _items.Find(SubTypeName, Width, Height);
       }
       public override string ToString()
       {
