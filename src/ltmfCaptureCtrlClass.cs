@@ -11,10 +11,10 @@ namespace Leadtools.MediaFoundation {
     /// <summary>
     /// Runtime-callable class for the capture control. Each extern member is forwarded to the
     /// native object by its DispId. All events travel over one connection point that is shared by
-    /// every subscription. TypeLibType(2) is FCanCreate. The string in ComSourceInterfaces names
-    /// the events interface, and its trailing null ends the list of names.
+    /// every subscription. The string in ComSourceInterfaces names the events interface, and its
+    /// trailing null ends the list of names.
     /// </summary>
-    [TypeLibType(2)]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate)]
     [Guid("00200008-2F3C-48A9-A19C-CD7B75212E41")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("IltmfCaptureCtrlEvents\0")]

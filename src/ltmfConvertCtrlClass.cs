@@ -5,7 +5,7 @@ namespace Leadtools.MediaFoundation
 	/// InternalCall, so the runtime forwards each call to the COM object. Each DispId must match
 	/// the control's dispatch id.
 	/// </summary>
-	[System.Runtime.InteropServices.TypeLibType(2)]
+	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[System.Runtime.InteropServices.ComSourceInterfaces("IltmfConvertCtrlEvents\0")]
 	[System.Runtime.InteropServices.Guid("0020000C-2F3C-48A9-A19C-CD7B75212E41")]

@@ -17,10 +17,10 @@ namespace Leadtools.MediaFoundation
    /// relay native notifications to .NET handlers through a COM connection point. That connection
    /// point is opened when the first handler is added and released when the last one is removed.
    /// </summary>
-   [System.Runtime.InteropServices.TypeLibType(((System.Int16)(2)))]
+   [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
    [System.Runtime.InteropServices.Guid("00200014-2F3C-48A9-A19C-CD7B75212E41")]
-   [System.Runtime.InteropServices.ComSourceInterfaces("IltmfPlayCtrlEvents" + "\0")]
+   [System.Runtime.InteropServices.ComSourceInterfaces("IltmfPlayCtrlEvents\0")]
    internal class ltmfPlayCtrlClass : IltmfPlayCtrl
    {
       /// <summary>
