@@ -613,7 +613,7 @@ namespace Leadtools.MediaFoundation
 		public virtual void ResetSource()
 		{
 			this.CheckObject();
-			using (AutoActivation a = new AutoActivation())
+			using (new AutoActivation())
 			{
 				// The component resets its source before the wrapped stream is closed, so the
 				// component is never left holding a source whose stream is already closed.
@@ -680,7 +680,7 @@ namespace Leadtools.MediaFoundation
 		public virtual void ShowDialog(PlayDlg dialog, IWin32Window hWnd)
 		{
 			this.CheckObject();
-			using (AutoActivation a = new AutoActivation())
+			using (new AutoActivation())
 			{
 				// hWnd must not be null. Its handle is passed as a 32-bit int, and ToInt32 throws
 				// OverflowException in a 64-bit process if the value does not fit.
@@ -1005,7 +1005,7 @@ namespace Leadtools.MediaFoundation
 				// properties are not valid.
 				if (_ocx != null && PropsValid()) 
 				{
-					using (AutoActivation a = new AutoActivation())
+					using (new AutoActivation())
 					{
 						return _ocx.Enabled;
 					}
@@ -1327,7 +1327,7 @@ namespace Leadtools.MediaFoundation
 			get
 			{
 				this.CheckObject();
-				using (AutoActivation a = new AutoActivation())
+				using (new AutoActivation())
 				{
 					return _ocx.sourcefile;
 				}
@@ -1336,7 +1336,7 @@ namespace Leadtools.MediaFoundation
 			set
 			{
 				this.CheckObject();
-				using (AutoActivation a = new AutoActivation())
+				using (new AutoActivation())
 				{
 					// At design time, AutoStart and AutoRewind are switched off on the component
 					// before the file is assigned, and they stay off afterwards.
@@ -1349,7 +1349,7 @@ namespace Leadtools.MediaFoundation
 					// assigning an empty path.
 					if (value != null && value != "")
 					{
-						using (AutoActivation b = new AutoActivation())
+						using (new AutoActivation())
 						{
 							_ocx.sourcefile  = value;
 						}
@@ -1369,7 +1369,7 @@ namespace Leadtools.MediaFoundation
 			get
 			{
 				this.CheckObject();
-				using (AutoActivation a = new AutoActivation())
+				using (new AutoActivation())
 				{
 					return _ocx.SourceObject;
 				}
@@ -1378,7 +1378,7 @@ namespace Leadtools.MediaFoundation
 			set
 			{
 				this.CheckObject();
-				using (AutoActivation a = new AutoActivation())
+				using (new AutoActivation())
 				{
 					_ocx.SourceObject = value;
 				}
@@ -1392,7 +1392,7 @@ namespace Leadtools.MediaFoundation
 			get
 			{
 				this.CheckObject();
-				using (AutoActivation a = new AutoActivation())
+				using (new AutoActivation())
 				{
 					// Returns the InternalStream wrapper, not the stream that was assigned. A
 					// reference comparison with the assigned stream is therefore false.
@@ -1404,7 +1404,7 @@ namespace Leadtools.MediaFoundation
 			{
 				this.CheckObject();
 
-				using (AutoActivation a = new AutoActivation())
+				using (new AutoActivation())
 				{
 					// The previous wrapper is closed before the new value is taken, even when the
 					// same stream is assigned again. The caller's stream is wrapped in
