@@ -25,7 +25,7 @@ namespace Leadtools.MediaFoundation
 
         [System.Runtime.InteropServices.DispIdAttribute(4)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void Progress([System.Runtime.InteropServices.In] int Percent);
+        void Progress([System.Runtime.InteropServices.In] int Time);
 
         [System.Runtime.InteropServices.DispIdAttribute(5)]
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -78,7 +78,7 @@ namespace Leadtools.MediaFoundation
     internal delegate void IltmfCaptureCtrlEvents_ErrorAbortEventHandler([System.Runtime.InteropServices.InAttribute] ErrorCode errorcode);
 
     [System.Runtime.InteropServices.ComVisible(false)]
-    internal delegate void IltmfCaptureCtrlEvents_ProgressEventHandler([System.Runtime.InteropServices.InAttribute] int Percent);
+    internal delegate void IltmfCaptureCtrlEvents_ProgressEventHandler([System.Runtime.InteropServices.InAttribute] int Time);
 
     [System.Runtime.InteropServices.ComVisible(false)]
     internal delegate void IltmfCaptureCtrlEvents_ResizeEventHandler();

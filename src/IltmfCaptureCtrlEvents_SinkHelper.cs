@@ -123,13 +123,13 @@ namespace Leadtools.MediaFoundation
 
       public IltmfCaptureCtrlEvents_ProgressEventHandler _progressDelegate;
       /// <summary>
-      /// The progress value is passed through as an int with no scaling or range check.
+      /// The progress time is passed through as an int with no scaling or range check.
       /// </summary>
-      public void Progress(int Percent)
+      public void Progress(int Time)
       {
          if (_progressDelegate != null)
          {
-            _progressDelegate(Percent);
+            _progressDelegate(Time);
          }
       }
 
