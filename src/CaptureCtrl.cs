@@ -141,7 +141,7 @@ namespace Leadtools.MediaFoundation
       /// The host creates the native control from these two identifiers. The windowless false path
       /// of the other constructor passes the same pair.
       /// </summary>
-      public CaptureCtrl() : base("00200008-2F3C-48A9-A19C-CD7B75212E41", "0020003E-2F3C-48A9-A19C-CD7B75212E41")
+      public CaptureCtrl() : base(LtmfGuids.CaptureCtrlClass, LtmfGuids.CaptureCtrl)
       {
       }
 
@@ -154,7 +154,7 @@ namespace Leadtools.MediaFoundation
       {
          if(!windowless)
          {
-            InitHost("00200008-2F3C-48A9-A19C-CD7B75212E41", "0020003E-2F3C-48A9-A19C-CD7B75212E41");
+            InitHost(LtmfGuids.CaptureCtrlClass, LtmfGuids.CaptureCtrl);
             return;
          }
 

@@ -11,7 +11,7 @@ namespace Leadtools.MediaFoundation
    /// assembly that uses them, so changing one takes effect only after those assemblies are
    /// rebuilt.
    /// </summary>
-   [Guid("0017105D-B1BA-11CE-ABC6-F5B2E79D9E3F")]
+   [Guid(LtmfGuids.Constants)]
    public static class Constants
    {
       // Format Blocks

@@ -613,7 +613,7 @@ namespace Leadtools.MediaFoundation
 		/// Default Constructor
 		/// </summary>
 		public ConvertCtrl()
-			: base("0020000C-2F3C-48A9-A19C-CD7B75212E41", "0020003C-2F3C-48A9-A19C-CD7B75212E41")
+			: base(LtmfGuids.ConvertCtrlClass, LtmfGuids.ConvertCtrl)
 		{
 		}
 
@@ -625,7 +625,7 @@ namespace Leadtools.MediaFoundation
 		{
 			if (!windowless)
 			{
-				InitHost("0020000C-2F3C-48A9-A19C-CD7B75212E41", "0020003C-2F3C-48A9-A19C-CD7B75212E41");
+				InitHost(LtmfGuids.ConvertCtrlClass, LtmfGuids.ConvertCtrl);
 				return;
 			}
 

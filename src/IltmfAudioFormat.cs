@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// One audio format of an audio capture device.
 	/// </summary>
 	[ComImport]
-	[Guid("0020002B-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.AudioFormat)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfAudioFormat
 	{

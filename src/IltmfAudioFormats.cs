@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// Collection of the audio formats the selected audio capture device offers; Find matches on all three values.
 	/// </summary>
 	[ComImport]
-	[Guid("0020002C-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.AudioFormats)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfAudioFormats
 	{

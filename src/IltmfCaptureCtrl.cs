@@ -7,7 +7,7 @@ namespace Leadtools.MediaFoundation
 
 	/// <summary>Defines the qualities of a LEADTOOLS Capture Control object.</summary>
 	[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-	[System.Runtime.InteropServices.Guid("0020003E-2F3C-48A9-A19C-CD7B75212E41")]
+	[System.Runtime.InteropServices.Guid(LtmfGuids.CaptureCtrl)]
 	[System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
 	[System.Runtime.InteropServices.ComImport()]
 	[System.Runtime.InteropServices.CoClassAttribute(typeof(ltmfCaptureCtrlClass))]

@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// One input connection of a video capture device.
 	/// </summary>
 	[ComImport]
-	[Guid("00200001-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.CaptureInput)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfCaptureInput
 	{

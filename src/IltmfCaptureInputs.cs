@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// Collection of the inputs of the selected video capture device.
 	/// </summary>
 	[ComImport]
-	[Guid("0020002F-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.CaptureInputs)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfCaptureInputs
 	{

@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// One frame size of a video capture device.
 	/// </summary>
 	[ComImport]
-	[Guid("0020001D-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.CaptureSize)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfCaptureSize
 	{

@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// Collection of the frame sizes the selected video capture device offers; Find matches on Width and Height.
 	/// </summary>
 	[ComImport]
-	[Guid("0020001E-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.CaptureSizes)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfCaptureSizes
 	{

@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// One video subtype of a capture device.
 	/// </summary>
 	[ComImport]
-	[Guid("00200026-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.CaptureSubType)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfCaptureSubType
 	{

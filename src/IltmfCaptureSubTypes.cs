@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// Collection of the video subtypes the selected capture device offers.
 	/// </summary>
 	[ComImport]
-	[Guid("00200027-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.CaptureSubTypes)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfCaptureSubTypes
 	{

@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
     /// new IltmfConvertCtrl() and get an ltmfConvertCtrlClass instance back.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.Guid("0020003C-2F3C-48A9-A19C-CD7B75212E41")]
+    [System.Runtime.InteropServices.Guid(LtmfGuids.ConvertCtrl)]
     [System.Runtime.InteropServices.CoClassAttribute(typeof(ltmfConvertCtrlClass))]
     [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]

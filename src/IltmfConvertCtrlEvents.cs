@@ -7,7 +7,7 @@ namespace Leadtools.MediaFoundation
     /// DISPID 1 to 5, which must match the native type library.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.Guid("00200005-2F3C-48A9-A19C-CD7B75212E41")]
+    [System.Runtime.InteropServices.Guid(LtmfGuids.ConvertCtrlEvents)]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch), System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     internal interface IltmfConvertCtrlEvents
     {

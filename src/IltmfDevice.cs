@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
     /// slot onto the wrong method.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.Guid("00200002-2F3C-48A9-A19C-CD7B75212E41")]
+    [System.Runtime.InteropServices.Guid(LtmfGuids.Device)]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
     internal interface IltmfDevice
     {

@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsDual)]
-    [System.Runtime.InteropServices.Guid("00200003-2F3C-48A9-A19C-CD7B75212E41")]
+    [System.Runtime.InteropServices.Guid(LtmfGuids.Devices)]
     internal interface IltmfDevices
     {
         [System.Runtime.InteropServices.DispIdAttribute(1)]

@@ -19,7 +19,7 @@ namespace Leadtools.MediaFoundation
 	   ComImport,  
 	   CoClass(typeof(ltmfPlayCtrlClass)),  
 	   InterfaceType(ComInterfaceType.InterfaceIsIDispatch),  
-	   Guid("0020003A-2F3C-48A9-A19C-CD7B75212E41"),  
+	   Guid(LtmfGuids.PlayCtrl),  
 	   TypeLibType(TypeLibTypeFlags.FDispatchable | TypeLibTypeFlags.FDual)
 	]
    internal interface IltmfPlayCtrl

@@ -7,7 +7,7 @@ namespace Leadtools.MediaFoundation
     /// 5; the mouse, key and click events take the OLE stock event DISPIDs.
     /// </summary>
     [System.Runtime.InteropServices.ComImport]
-    [System.Runtime.InteropServices.Guid("00200006-2F3C-48A9-A19C-CD7B75212E41")]
+    [System.Runtime.InteropServices.Guid(LtmfGuids.PlayCtrlEvents)]
     [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch), System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     internal interface IltmfPlayCtrlEvents
     {

@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// One processor; Name is the key that IltmfProcessors.Find looks up.
 	/// </summary>
 	[ComImport]
-	[Guid("00200028-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.Processor)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfProcessor
 	{

@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// Collection of audio or video processors; the Selected lists hold the processors whose Selected is set.
 	/// </summary>
 	[ComImport]
-	[Guid("00200037-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.Processors)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfProcessors
 	{

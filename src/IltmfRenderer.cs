@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// One renderer; Name is the key that IltmfRenderers.Find looks up.
 	/// </summary>
 	[ComImport]
-	[Guid("00200017-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.Renderer)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfRenderer
 	{

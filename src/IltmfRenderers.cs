@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// Collection of renderers, as returned by the AudioRenderers property of the play and capture controls.
 	/// </summary>
 	[ComImport]
-	[Guid("00200018-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.Renderers)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfRenderers
 	{

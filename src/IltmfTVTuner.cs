@@ -9,7 +9,7 @@ namespace Leadtools.MediaFoundation
 	/// TVTuner wrapper casts modes, signal strength, input types and TV formats to their enums.
 	/// </summary>
 	[ComImport]
-	[Guid("00200038-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.TVTuner)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfTVTuner
 	{

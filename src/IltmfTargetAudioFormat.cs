@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// One audio encoding choice with the audio types it can write.
 	/// </summary>
 	[ComImport]
-	[Guid("00200043-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.TargetAudioFormat)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfTargetAudioFormat
 	{

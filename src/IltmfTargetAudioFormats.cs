@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	/// Collection of audio encodings, as returned by IltmfTargetFormat.AudioFormats.
 	/// </summary>
 	[ComImport]
-	[Guid("00200044-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.TargetAudioFormats)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfTargetAudioFormats
 	{

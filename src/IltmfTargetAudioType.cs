@@ -10,7 +10,7 @@ namespace Leadtools.MediaFoundation
 	/// fixes the vtable slots; keep the order and the DispIds.
 	/// </summary>
 	[ComImport]
-	[Guid("00200041-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.TargetAudioType)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfTargetAudioType
 	{

@@ -9,7 +9,7 @@ namespace Leadtools.MediaFoundation
 	/// Collection of the audio types offered for a target format.
 	/// </summary>
 	[ComImport]
-	[Guid("00200042-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.TargetAudioTypes)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfTargetAudioTypes
 	{

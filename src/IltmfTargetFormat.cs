@@ -10,7 +10,7 @@ namespace Leadtools.MediaFoundation
 	/// order and DispIds; reordering or inserting shifts vtable slots.
 	/// </summary>
 	[ComImport]
-	[Guid("00200032-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.TargetFormat)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfTargetFormat
 	{

@@ -10,7 +10,7 @@ namespace Leadtools.MediaFoundation
 	/// one.
 	/// </summary>
 	[ComImport]
-	[Guid("00200033-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.TargetFormats)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfTargetFormats
 	{

@@ -9,7 +9,7 @@ namespace Leadtools.MediaFoundation
 	/// One video encoding choice; Name is the key that IltmfTargetVideoFormats.Find looks up.
 	/// </summary>
 	[ComImport]
-	[Guid("0020003F-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.TargetVideoFormat)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfTargetVideoFormat
 	{

@@ -9,7 +9,7 @@ namespace Leadtools.MediaFoundation
 	/// Collection of video encodings, as returned by IltmfTargetFormat.VideoFormats.
 	/// </summary>
 	[ComImport]
-	[Guid("00200040-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.TargetVideoFormats)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfTargetVideoFormats
 	{

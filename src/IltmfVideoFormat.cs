@@ -9,7 +9,7 @@ namespace Leadtools.MediaFoundation
 	/// One video media type, described by subtype, frame size, compression and bit count.
 	/// </summary>
 	[ComImport]
-	[Guid("00200030-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.VideoFormat)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfVideoFormat 
     {

@@ -6,7 +6,7 @@ namespace Leadtools.MediaFoundation
 	using System.Runtime.InteropServices;
 	
 	[ComImport]
-	[Guid("00200031-2F3C-48A9-A19C-CD7B75212E41")]
+	[Guid(LtmfGuids.VideoFormats)]
 	[InterfaceType(ComInterfaceType.InterfaceIsDual)]
 	internal interface IltmfVideoFormats {
 

@@ -176,11 +176,7 @@ namespace Leadtools.MediaFoundation
         #endregion
         
         #region Constructor
-        /// <summary>
-        /// The same two class IDs appear in the windowed branch of the other constructor. Both
-        /// places must change together.
-        /// </summary>
-        public PlayCtrl() : base("00200014-2F3C-48A9-A19C-CD7B75212E41", "0020003A-2F3C-48A9-A19C-CD7B75212E41")
+        public PlayCtrl() : base(LtmfGuids.PlayCtrlClass, LtmfGuids.PlayCtrl)
 		{
 		}
         /// <summary>
@@ -193,7 +189,7 @@ namespace Leadtools.MediaFoundation
             // Create an instance of ActiveX ourselves
             if ( ! windowless )
 			{
-				InitHost("00200014-2F3C-48A9-A19C-CD7B75212E41", "0020003A-2F3C-48A9-A19C-CD7B75212E41");
+				InitHost(LtmfGuids.PlayCtrlClass, LtmfGuids.PlayCtrl);
 			}
 			else
 			{

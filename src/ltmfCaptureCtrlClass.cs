@@ -15,7 +15,7 @@ namespace Leadtools.MediaFoundation {
     /// trailing null ends the list of names.
     /// </summary>
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]
-    [Guid("00200008-2F3C-48A9-A19C-CD7B75212E41")]
+    [Guid(LtmfGuids.CaptureCtrlClass)]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("IltmfCaptureCtrlEvents\0")]
     internal class ltmfCaptureCtrlClass : IltmfCaptureCtrl {
@@ -245,7 +245,7 @@ namespace Leadtools.MediaFoundation {
             // This must be the IID the control advertises for IltmfCaptureCtrlEvents, which the
             // sink helpers implement. Otherwise FindConnectionPoint fails and no event can be
             // subscribed.
-            Guid riid = new Guid("00200004-2F3C-48A9-A19C-CD7B75212E41");
+            Guid riid = new Guid(LtmfGuids.CaptureCtrlEvents);
             this.m_ConnectionPointContainer = (IConnectionPointContainer) this;
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
             this.m_ConnectionPoint = ppCP;

@@ -8,7 +8,7 @@ namespace Leadtools.MediaFoundation
 	[System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
 	[System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
 	[System.Runtime.InteropServices.ComSourceInterfaces("IltmfConvertCtrlEvents\0")]
-	[System.Runtime.InteropServices.Guid("0020000C-2F3C-48A9-A19C-CD7B75212E41")]
+	[System.Runtime.InteropServices.Guid(LtmfGuids.ConvertCtrlClass)]
 	internal class ltmfConvertCtrlClass : IltmfConvertCtrl {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[System.Runtime.InteropServices.DispId(32)]
@@ -463,7 +463,7 @@ namespace Leadtools.MediaFoundation
 			var connectionPoint = default(System.Runtime.InteropServices.ComTypes.IConnectionPoint);
 			// This is the IID of the event source interface. FindConnectionPoint returns the
 			// connection point for it, and every sink is advised there.
-			var iidOfRequiredCP = new System.Guid("00200005-2F3C-48A9-A19C-CD7B75212E41");
+			var iidOfRequiredCP = new System.Guid(LtmfGuids.ConvertCtrlEvents);
 			// The cast goes through QueryInterface on the COM object. It throws
 			// InvalidCastException if the control does not expose IConnectionPointContainer.
 			this.m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(object)this;

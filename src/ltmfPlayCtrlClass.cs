@@ -19,7 +19,7 @@ namespace Leadtools.MediaFoundation
    /// </summary>
    [System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
    [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None)]
-   [System.Runtime.InteropServices.Guid("00200014-2F3C-48A9-A19C-CD7B75212E41")]
+   [System.Runtime.InteropServices.Guid(LtmfGuids.PlayCtrlClass)]
    [System.Runtime.InteropServices.ComSourceInterfaces("IltmfPlayCtrlEvents\0")]
    internal class ltmfPlayCtrlClass : IltmfPlayCtrl
    {
@@ -863,7 +863,7 @@ namespace Leadtools.MediaFoundation
       {
          // IID of the event interface the sink helpers implement. It must match that interface, or
          // no connection point is found.
-         System.Guid v = new System.Guid("00200006-2F3C-48A9-A19C-CD7B75212E41");
+         System.Guid v = new System.Guid(LtmfGuids.PlayCtrlEvents);
          IConnectionPoint pPoint = default(IConnectionPoint);
 
          // The cast asks this object for the connection-point container interface. An object
