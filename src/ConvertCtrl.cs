@@ -743,34 +743,27 @@ namespace Leadtools.MediaFoundation
 			// Let the base class do its work
 			base.CreateSink();
 			//Create the sink
-			try
-			{
-				_sink = new IltmfConvertCtrlEvents_SinkHelper();
-				// The cookie connects _sink to the component's event interface. It is disconnected
-				// in DetachSink.
-				cookie = new ConnectionPointCookie(_ocx, _sink, typeof(IltmfConvertCtrlEvents));
+			_sink = new IltmfConvertCtrlEvents_SinkHelper();
+			// The cookie connects _sink to the component's event interface. It is disconnected
+			// in DetachSink.
+			cookie = new ConnectionPointCookie(_ocx, _sink, typeof(IltmfConvertCtrlEvents));
 
-				// Each sink delegate is bound to a Sink method. A new event needs its field, its
-				// accessors, a line here and the matching removal in DetachSink.
-				_sink._clickDelegate += new IltmfConvertCtrlEvents_ClickEventHandler(SinkClick);
-				_sink._dblClickDelegate += new IltmfConvertCtrlEvents_DblClickEventHandler(SinkDblClick);
-				_sink._resizeDelegate += new IltmfConvertCtrlEvents_ResizeEventHandler(SinkResize);
-				_sink._keyDownDelegate += new IltmfConvertCtrlEvents_KeyDownEventHandler(SinkKeyDown);
-				_sink._keyUpDelegate += new IltmfConvertCtrlEvents_KeyUpEventHandler(SinkKeyUp);
-				_sink._keyPressDelegate += new IltmfConvertCtrlEvents_KeyPressEventHandler(SinkKeyPress);
-				_sink._mouseDownDelegate += new IltmfConvertCtrlEvents_MouseDownEventHandler(SinkMouseDown);
-				_sink._mouseUpDelegate += new IltmfConvertCtrlEvents_MouseUpEventHandler(SinkMouseUp);
-				_sink._mouseMoveDelegate += new IltmfConvertCtrlEvents_MouseMoveEventHandler(SinkMouseMove);
-				_sink._startedDelegate += new IltmfConvertCtrlEvents_StartedEventHandler(SinkStarted);
-				_sink._completeDelegate += new IltmfConvertCtrlEvents_CompleteEventHandler(SinkComplete);
-				_sink._progressDelegate += new IltmfConvertCtrlEvents_ProgressEventHandler(SinkProgress);
-				_sink._userAbortDelegate += new IltmfConvertCtrlEvents_UserAbortEventHandler(SinkUserAbort);
-				_sink._errorAbortDelegate += new IltmfConvertCtrlEvents_ErrorAbortEventHandler(SinkErrorAbort);
-			}
-			catch (Exception)
-			{
-				throw;
-			}
+			// Each sink delegate is bound to a Sink method. A new event needs its field, its
+			// accessors, a line here and the matching removal in DetachSink.
+			_sink._clickDelegate += new IltmfConvertCtrlEvents_ClickEventHandler(SinkClick);
+			_sink._dblClickDelegate += new IltmfConvertCtrlEvents_DblClickEventHandler(SinkDblClick);
+			_sink._resizeDelegate += new IltmfConvertCtrlEvents_ResizeEventHandler(SinkResize);
+			_sink._keyDownDelegate += new IltmfConvertCtrlEvents_KeyDownEventHandler(SinkKeyDown);
+			_sink._keyUpDelegate += new IltmfConvertCtrlEvents_KeyUpEventHandler(SinkKeyUp);
+			_sink._keyPressDelegate += new IltmfConvertCtrlEvents_KeyPressEventHandler(SinkKeyPress);
+			_sink._mouseDownDelegate += new IltmfConvertCtrlEvents_MouseDownEventHandler(SinkMouseDown);
+			_sink._mouseUpDelegate += new IltmfConvertCtrlEvents_MouseUpEventHandler(SinkMouseUp);
+			_sink._mouseMoveDelegate += new IltmfConvertCtrlEvents_MouseMoveEventHandler(SinkMouseMove);
+			_sink._startedDelegate += new IltmfConvertCtrlEvents_StartedEventHandler(SinkStarted);
+			_sink._completeDelegate += new IltmfConvertCtrlEvents_CompleteEventHandler(SinkComplete);
+			_sink._progressDelegate += new IltmfConvertCtrlEvents_ProgressEventHandler(SinkProgress);
+			_sink._userAbortDelegate += new IltmfConvertCtrlEvents_UserAbortEventHandler(SinkUserAbort);
+			_sink._errorAbortDelegate += new IltmfConvertCtrlEvents_ErrorAbortEventHandler(SinkErrorAbort);
 		}
 
 		protected override void DetachSink()
@@ -792,15 +785,8 @@ namespace Leadtools.MediaFoundation
 			_sink._progressDelegate -= new IltmfConvertCtrlEvents_ProgressEventHandler(SinkProgress);
 			_sink._userAbortDelegate -= new IltmfConvertCtrlEvents_UserAbortEventHandler(SinkUserAbort);
 			_sink._errorAbortDelegate -= new IltmfConvertCtrlEvents_ErrorAbortEventHandler(SinkErrorAbort);
-			try
-			{
-				// Disconnect comes after the delegates are unhooked.
-				cookie.Disconnect();
-			}
-			catch (Exception)
-			{
-				throw;
-			}
+			// Disconnect comes after the delegates are unhooked.
+			cookie.Disconnect();
 		}
 
 		#region Private Methods

@@ -327,31 +327,23 @@ namespace Leadtools.MediaFoundation
 			// after SetOcx.
 			base.CreateSink();
 			
-			try
-			{
-				_sink = new IltmfPlayCtrlEvents_SinkHelper();
-				// The connection point is joined before the delegates below are attached. An event
-				// fired in between arrives while the helper has no handlers yet.
-				cookie = new ConnectionPointCookie(_ocx, _sink, typeof(IltmfPlayCtrlEvents));
-				_sink._clickDelegate += new IltmfPlayCtrlEvents_ClickEventHandler(SinkClick);
-				_sink._dblClickDelegate += new IltmfPlayCtrlEvents_DblClickEventHandler(SinkDblClick);
-				_sink._resizeDelegate += new IltmfPlayCtrlEvents_ResizeEventHandler(SinkResize);
-				_sink._keyDownDelegate += new IltmfPlayCtrlEvents_KeyDownEventHandler(SinkKeyDown);
-				_sink._keyUpDelegate += new IltmfPlayCtrlEvents_KeyUpEventHandler(SinkKeyUp);
-				_sink._keyPressDelegate += new IltmfPlayCtrlEvents_KeyPressEventHandler(SinkKeyPress);
-				_sink._mouseDownDelegate += new IltmfPlayCtrlEvents_MouseDownEventHandler(SinkMouseDown);
-				_sink._mouseUpDelegate += new IltmfPlayCtrlEvents_MouseUpEventHandler(SinkMouseUp);
-				_sink._mouseMoveDelegate += new IltmfPlayCtrlEvents_MouseMoveEventHandler(SinkMouseMove);
-				_sink._errorAbortDelegate += new IltmfPlayCtrlEvents_ErrorAbortEventHandler(SinkErrorAbort);
-				_sink._stateChangedDelegate += new IltmfPlayCtrlEvents_StateChangedEventHandler(SinkStateChanged);
-				_sink._trackingPositionChangedDelegate += new IltmfPlayCtrlEvents_TrackingPositionChangedEventHandler(SinkTrackingPositionChanged);
-				_sink._trackingSelectionChangedDelegate += new IltmfPlayCtrlEvents_TrackingSelectionChangedEventHandler(SinkTrackingSelectionChanged);
-			}
-			catch (System.Exception)
-			{
-				// A bare throw rethrows the same exception with its original stack trace.
-				throw;
-			}
+			_sink = new IltmfPlayCtrlEvents_SinkHelper();
+			// The connection point is joined before the delegates below are attached. An event
+			// fired in between arrives while the helper has no handlers yet.
+			cookie = new ConnectionPointCookie(_ocx, _sink, typeof(IltmfPlayCtrlEvents));
+			_sink._clickDelegate += new IltmfPlayCtrlEvents_ClickEventHandler(SinkClick);
+			_sink._dblClickDelegate += new IltmfPlayCtrlEvents_DblClickEventHandler(SinkDblClick);
+			_sink._resizeDelegate += new IltmfPlayCtrlEvents_ResizeEventHandler(SinkResize);
+			_sink._keyDownDelegate += new IltmfPlayCtrlEvents_KeyDownEventHandler(SinkKeyDown);
+			_sink._keyUpDelegate += new IltmfPlayCtrlEvents_KeyUpEventHandler(SinkKeyUp);
+			_sink._keyPressDelegate += new IltmfPlayCtrlEvents_KeyPressEventHandler(SinkKeyPress);
+			_sink._mouseDownDelegate += new IltmfPlayCtrlEvents_MouseDownEventHandler(SinkMouseDown);
+			_sink._mouseUpDelegate += new IltmfPlayCtrlEvents_MouseUpEventHandler(SinkMouseUp);
+			_sink._mouseMoveDelegate += new IltmfPlayCtrlEvents_MouseMoveEventHandler(SinkMouseMove);
+			_sink._errorAbortDelegate += new IltmfPlayCtrlEvents_ErrorAbortEventHandler(SinkErrorAbort);
+			_sink._stateChangedDelegate += new IltmfPlayCtrlEvents_StateChangedEventHandler(SinkStateChanged);
+			_sink._trackingPositionChangedDelegate += new IltmfPlayCtrlEvents_TrackingPositionChangedEventHandler(SinkTrackingPositionChanged);
+			_sink._trackingSelectionChangedDelegate += new IltmfPlayCtrlEvents_TrackingSelectionChangedEventHandler(SinkTrackingSelectionChanged);
 		}
 		
 		protected override void DetachSink()
@@ -374,17 +366,10 @@ namespace Leadtools.MediaFoundation
 			_sink._trackingSelectionChangedDelegate -= new IltmfPlayCtrlEvents_TrackingSelectionChangedEventHandler(SinkTrackingSelectionChanged);
 			base.DetachSink();
 
-			try
-			{
-				// The cookie is disconnected only after the delegates are removed and the base
-				// sink is detached. _sink is cleared only if Disconnect does not throw.
-				cookie.Disconnect();
-				_sink = null;
-			}
-			catch( System.Exception )
-			{
-				throw;
-			}
+			// The cookie is disconnected only after the delegates are removed and the base
+			// sink is detached. _sink is cleared only if Disconnect does not throw.
+			cookie.Disconnect();
+			_sink = null;
 		}
 
 		#endregion
